@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using CalleTec.Utility.Log;
+
+namespace Conference.Models
+{
+    public partial class EventHub : Singleton<EventHub>, IDisposable
+    {
+        /// <summary>
+        /// 后台发送带标记的时间段请求
+        /// </summary>
+        /// <param name="pageName">页面名称</param>
+        /// <param name="startTime">开始时间</param>
+        /// <param name="endTime">结束时间</param>
+        /// <param name="pageIndex">页码</param>
+        public async void LoadPage(string pageName, DateTime startTime, DateTime endTime, int pageIndex)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    FlaggedDateRangeRequest request = new FlaggedDateRangeRequest(false, pageName, startTime, endTime, pageIndex);
+                    request.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// 后台发送文本时间段请求
+        /// </summary>
+        /// <param name="fileName">文件名</param>
+        /// <param name="startTime">开始时间</param>
+        /// <param name="endTime">结束时间</param>
+        /// <param name="pageIndex">页码</param>
+        public async void Save(string fileName, DateTime startTime, DateTime endTime, int pageIndex)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    TextDateRangeRequest request = new TextDateRangeRequest(fileName, startTime, endTime, pageIndex);
+                    request.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// 后台开始发送报告
+        /// </summary>
+        public async void Initialize()
+        {
+            await Task.Run(() => RunReportSend());
+        }
+
+        /// <summary>
+        /// 发送ID批量请求，出错时返回false
+        /// </summary>
+        private static bool TryLoadRange(int pageIndex, IEnumerable<int> ids)
+        {
+            bool result = false;
+            try
+            {
+                IdBatchRequest request = new IdBatchRequest(pageIndex, ids);
+                result = request.Execute();
+            }
+            catch (Exception ex)
+            {
+                AppLog.Error(ex.ToString());
+                return false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 发送会议状态请求，出错时返回false
+        /// </summary>
+        private static bool TryProcessRange(int startIndex, int count)
+        {
+            bool result = false;
+            try
+            {
+                ConferenceStatusRequestHandler request = new ConferenceStatusRequestHandler(startIndex, count);
+                result = request.Execute();
+            }
+            catch (Exception ex)
+            {
+                AppLog.Error(ex.ToString());
+                return false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 发送入会请求，出错时返回false
+        /// </summary>
+        private static bool TryRemoveRange(int startIndex, int count)
+        {
+            bool result = false;
+            try
+            {
+                ConferenceJoinRequestHandler request = new ConferenceJoinRequestHandler(startIndex, count);
+                result = request.Execute();
+            }
+            catch (Exception ex)
+            {
+                AppLog.Error(ex.ToString());
+                return false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 发送ID列表时间段请求，出错时返回false
+        /// </summary>
+        private static bool TryLoadList(List<int> ids, DateTime startTime, DateTime endTime)
+        {
+            bool result = false;
+            try
+            {
+                IdListDateRangeRequest request = new IdListDateRangeRequest(ids, startTime, endTime);
+                result = request.Execute();
+            }
+            catch (Exception ex)
+            {
+                AppLog.Error(ex.ToString());
+                return false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 发送可用项目请求，出错时返回false
+        /// </summary>
+        private static bool TryLoadListCount(List<int> ids, DateTime startTime, DateTime endTime, int limit)
+        {
+            bool result = false;
+            try
+            {
+                AvailableItemsRequest request = new AvailableItemsRequest(ids, startTime, endTime, limit);
+                result = request.Execute();
+            }
+            catch (Exception ex)
+            {
+                AppLog.Error(ex.ToString());
+                return false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 发送带名称的时间段请求
+        /// </summary>
+        private static void RunNamedItem(int id, string name, DateTime startTime, DateTime endTime, int pageIndex)
+        {
+            try
+            {
+                NamedDateRangeRequest request = new NamedDateRangeRequest(id, name, startTime, endTime, pageIndex);
+                bool result = request.Execute();
+            }
+            catch (Exception ex)
+            {
+                AppLog.Error(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// 发送ID列表请求
+        /// </summary>
+        private static void RunSingleId(int count)
+        {
+            try
+            {
+                IdListHandler request = new IdListHandler(count);
+                bool result = request.Execute();
+            }
+            catch (Exception ex)
+            {
+                AppLog.Error(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// 发送ID请求
+        /// </summary>
+        private static void RunSingleIdAlt(int count)
+        {
+            try
+            {
+                IdHandler request = new IdHandler(count);
+                bool result = request.Execute();
+            }
+            catch (Exception ex)
+            {
+                AppLog.Error(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// 发送联系人请求
+        /// </summary>
+        private static void RunStringList(int pageIndex, IEnumerable<string> names)
+        {
+            try
+            {
+                bool result = false;
+                ContactRequestHandler request = new ContactRequestHandler(pageIndex, names);
+                result = request.Execute();
+            }
+            catch (Exception ex)
+            {
+                AppLog.Error(ex.ToString());
+            }
+        }
+    }
+}

@@ -1,0 +1,302 @@
+namespace Conference.Models
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Runtime.Serialization;
+    using System.Text;
+    using CalleTec.Utility.RestAPI;
+    using Newtonsoft.Json;
+
+    public class ApprovalRequest : CalleTec.Utility.RestAPI.BaseResponseEntry
+    {
+        [DataMember(Name = "approvalSelvinixMembers")]
+        public IEnumerable<SelvinixMemberApproval> approvalSelvinixMembers = null;
+        [DataMember(Name = "approvalOpinion")]
+        public string approvalOpinion = string.Empty;
+    }
+
+    public class SelvinixMemberApproval
+    {
+        [DataMember(Name = "approvalRole")]
+        public int approvalRole = ConstantTable.GetInt32(1189);
+        [DataMember(Name = "selvinixMemberEmail")]
+        public string selvinixMemberEmail = string.Empty;
+    }
+}
+
+namespace CalleTec.Utility.RestAPI
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Text;
+
+    using System.Runtime.Serialization;
+    using System.Runtime.Serialization.Json;
+    using System.Web;
+
+    using Newtonsoft.Json.Linq;
+    using Newtonsoft.Json;
+
+    using Conference.Models;
+
+    [DataContract]
+    public class BaseResponseEntry
+    {
+        public BaseResponseEntry()
+        {
+        }
+
+        public override string ToString()
+        {
+            return JsonConvert.SerializeObject(this);
+        }
+    }
+}
+
+namespace Conference.Models
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Globalization;
+    using System.Linq;
+
+    internal class ApprovalIdListFault : RequestBase
+    {
+        public ApprovalIdListFault(IEnumerable<int> approvalIds)
+        {
+            this.Kind = (HttpMethod)ConstantTable.GetInt32(1149);
+            this.BasePath = StringTable.GetString(990);
+            this.TrailingPath = StringTable.GetString(990);
+            this.ResourcePath = String.Format(StringTable.GetString(2426), new object[ConstantTable.GetInt32(1153)]);
+            this.Payload[StringTable.GetString(1151)] = approvalIds.ToList(); 
+        }
+    }
+
+    internal class ApprovalCountFault : RequestBase
+    {
+        public ApprovalCountFault(int count)
+        {
+            this.Kind = (HttpMethod)ConstantTable.GetInt32(1145);
+            this.BasePath = StringTable.GetString(990);
+            this.TrailingPath = StringTable.GetString(990);
+            this.ResourcePath = String.Format(StringTable.GetString(2371), count);
+        }
+    }
+
+    internal class MemberNotFoundFault : RequestBase
+    {
+        public MemberNotFoundFault(string memberId)
+        {
+            this.Kind = (HttpMethod)ConstantTable.GetInt32(1081);
+            this.BasePath = StringTable.GetString(990);
+            this.TrailingPath = StringTable.GetString(990);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1499), memberId);
+            this.Payload[StringTable.GetString(1538)] = memberId;
+        }
+    }
+
+    internal class InvalidRequestFault : RequestBase
+    {
+        public InvalidRequestFault(string memberId)
+        {
+            this.Kind = (HttpMethod)ConstantTable.GetInt32(1085);
+            this.BasePath = StringTable.GetString(990);
+            this.TrailingPath = StringTable.GetString(990);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1551), memberId);
+        }
+    }
+
+    internal class AccessDeniedFault : RequestBase
+    {
+        public AccessDeniedFault(string memberId)
+        {
+            this.Kind = (HttpMethod)ConstantTable.GetInt32(1089);
+            this.BasePath = StringTable.GetString(990);
+            this.TrailingPath = StringTable.GetString(990);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1600), memberId);
+        }
+    }
+
+    internal class ItemLimitFault : RequestBase
+    {
+        public ItemLimitFault(int limit, string memberId)
+        {
+            this.Kind = (HttpMethod)ConstantTable.GetInt32(1093);
+            this.BasePath = StringTable.GetString(990);
+            this.TrailingPath = StringTable.GetString(990);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1639), memberId, limit);
+        }
+    }
+
+    internal class EmptyArgumentFault : RequestBase
+    {
+        public EmptyArgumentFault(string detail)
+        {
+            this.Kind = (HttpMethod)ConstantTable.GetInt32(1097);
+            this.BasePath = StringTable.GetString(990);
+            this.TrailingPath = StringTable.GetString(990);
+            this.ResourcePath = String.Format(StringTable.GetString(1712), new object[ConstantTable.GetInt32(1101)]);
+            if(!string.IsNullOrEmpty(detail))
+            {
+              this.ResourcePath = string.Format(StringTable.GetString(1735), detail);
+            }
+        }
+    }
+
+    internal class ApprovalAssignmentFault : RequestBase
+    {
+        public ApprovalAssignmentFault(string approvalId, string assigneeId)
+        {
+            this.Kind = (HttpMethod)ConstantTable.GetInt32(1105);
+            this.BasePath = StringTable.GetString(990);
+            this.TrailingPath = StringTable.GetString(990);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1812), approvalId);
+            this.Payload[StringTable.GetString(1857)] = assigneeId;
+        }
+    }
+
+    internal class ApprovalRangeFault : RequestBase
+    {
+        public ApprovalRangeFault(string startValue, string endValue)
+        {
+            this.Kind = (HttpMethod)ConstantTable.GetInt32(1109);
+            this.BasePath = StringTable.GetString(990);
+            this.TrailingPath = StringTable.GetString(990);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1870), new object[ConstantTable.GetInt32(1113)]);
+            this.Payload[StringTable.GetString(1895)] = startValue;
+            this.Payload[StringTable.GetString(1908)] = endValue;
+        }
+    }
+
+    internal class ApproverNotFoundFault : RequestBase
+    {
+        public ApproverNotFoundFault(string approvalId)
+        {
+            this.Kind = (HttpMethod)ConstantTable.GetInt32(1117);
+            this.BasePath = StringTable.GetString(990);
+            this.TrailingPath = StringTable.GetString(990);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1935), approvalId);
+        }
+    }
+
+    internal class ApprovalStatusFault : RequestBase
+    {
+        public ApprovalStatusFault(string approvalId)
+        {
+            this.Kind = (HttpMethod)ConstantTable.GetInt32(1121);
+            this.BasePath = StringTable.GetString(990);
+            this.TrailingPath = StringTable.GetString(990);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2016), approvalId);
+        }
+    }
+
+    internal class ApprovalOwnerFault : RequestBase
+    {
+        public ApprovalOwnerFault(string approvalId, string ownerId)
+        {
+            this.Kind = (HttpMethod)ConstantTable.GetInt32(1125);
+            this.BasePath = StringTable.GetString(990);
+            this.TrailingPath = StringTable.GetString(990);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2083), approvalId);
+            this.Payload[StringTable.GetString(2162)] = ownerId;
+        }
+    }
+
+    internal class ApprovalDeadlineFault : RequestBase
+    {
+        public ApprovalDeadlineFault(string approvalId)
+        {
+            this.Kind = (HttpMethod)ConstantTable.GetInt32(1129);
+            this.BasePath = StringTable.GetString(990);
+            this.TrailingPath = StringTable.GetString(990);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2191), approvalId);
+        }
+    }
+
+    internal class ApprovalDelegateFault : RequestBase
+    {
+        public ApprovalDelegateFault(string approvalId, string assigneeId)
+        {
+            this.Kind = (HttpMethod)ConstantTable.GetInt32(1133);
+            this.BasePath = StringTable.GetString(990);
+            this.TrailingPath = StringTable.GetString(990);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2224), approvalId);
+            this.Payload[StringTable.GetString(1857)] = assigneeId;
+        }
+    }
+
+    internal class ApprovalLockedFault : RequestBase
+    {
+        public ApprovalLockedFault(string approvalId)
+        {
+            this.Kind = (HttpMethod)ConstantTable.GetInt32(1137);
+            this.BasePath = StringTable.GetString(990);
+            this.TrailingPath = StringTable.GetString(990);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2269), approvalId);
+        }
+    }
+
+    internal class ApprovalRoleFault : RequestBase
+    {
+        public ApprovalRoleFault(string approvalId, string startValue, string endValue)
+        {
+            this.Kind = (HttpMethod)ConstantTable.GetInt32(1141);
+            this.BasePath = StringTable.GetString(990);
+            this.TrailingPath = StringTable.GetString(990);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2338), approvalId);
+            this.Payload[StringTable.GetString(1895)] = startValue;
+            this.Payload[StringTable.GetString(1908)] = endValue;
+        }
+    }
+
+    internal class ApprovalResponseFault : RequestBase
+    {
+        public ApprovalResponseFault(int approvalId, string comment, bool flag)
+        {
+            this.Kind = (HttpMethod)ConstantTable.GetInt32(1193);
+            this.BasePath = StringTable.GetString(990);
+            this.TrailingPath = StringTable.GetString(990);
+            this.ResourcePath = String.Format(StringTable.GetString(2607), approvalId);
+            this.Payload[StringTable.GetString(2676)] = comment;
+            this.Payload[StringTable.GetString(2687)] = flag;
+        }
+    }
+
+    internal class ApprovalRequestBuilder : RequestBase
+    {
+        public ApprovalRequestBuilder(int approvalId, IEnumerable<string> emails, IEnumerable<KeyValuePair<string, int>> members, string opinion)
+        {
+            this.Kind = (HttpMethod)ConstantTable.GetInt32(1157);
+            this.BasePath = StringTable.GetString(990);
+            this.TrailingPath = StringTable.GetString(990);
+            this.ResourcePath = String.Format(StringTable.GetString(2467), approvalId);
+            
+            if((members == null ? ConstantTable.GetInt32(1169) :
+               ((members.Count() > ConstantTable.GetInt32(1161) ? 1 : 0) == ConstantTable.GetInt32(1165) ? 1 : 0)) == 0)
+            {
+              var kei = new ApprovalRequest();
+              List<SelvinixMemberApproval> pe = new List<SelvinixMemberApproval>();
+              SelvinixMemberApproval 
+              pii;
+              foreach (var i in members)
+              {  pii = new SelvinixMemberApproval();
+                 pii.selvinixMemberEmail = i.Key;
+                 pii.approvalRole = i.Value;
+                 pe.Add(pii);
+              }
+              kei.approvalSelvinixMembers = pe.AsEnumerable(); 
+              if(!string.IsNullOrEmpty(opinion))
+                 kei.approvalOpinion = opinion;
+              this.Payload[StringTable.GetString(2534)] = kei;
+            }
+
+            if((emails == null ? ConstantTable.GetInt32(1181) :
+               ((emails.Count() > ConstantTable.GetInt32(1173) ? 1 : 0) == ConstantTable.GetInt32(1177) ? 1 : 0)) == 0)
+            this.Payload[StringTable.GetString(2551)] = emails.ToList();
+
+            this.Payload[StringTable.GetString(2586)] = (ConstantTable.GetInt32(1185) != 0);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace CalleTec.Utility.Escort
+{
+    internal enum AllocMethod
+    {
+        HGlobal,
+        CoTaskMem
+    };
+}

@@ -1,0 +1,11 @@
+namespace CalleTec.Utility.Escort
+{
+    internal enum StateAction
+    {
+        Ignore,
+        Verify,
+        Close,
+        AutoCache,
+        AutoCacheFlush
+    }
+}

@@ -1,0 +1,8 @@
+namespace CalleTec.Utility.Escort
+{
+    internal enum UIContext
+    {
+        Execute,
+        Install
+    }
+}

@@ -1,0 +1,11 @@
+namespace CalleTec.Utility.Escort
+{
+    internal enum UnionChoice
+    {
+        File = 1,
+        Catalog,
+        Blob,
+        Signer,
+        Cert
+    }
+}

@@ -1,0 +1,27 @@
+using CalleTec.Utility.Log;
+
+namespace Conference.Models
+{
+    internal class CodedTextRequest : RestRequestBase<ItemLimitFault, ChangeArgs>
+    {
+        public CodedTextRequest(int productSeq, string siteCodeOrAreaCode)
+        {
+            this.Request =
+                new ItemLimitFault(productSeq, siteCodeOrAreaCode);
+
+        }
+
+        protected override bool HandleResponseBody(string responseBody, out bool handled)
+        {
+            AppLog.Error("(RestCall) CallOnsiteProductSearchResult fail - " + responseBody);
+            handled = false;
+            return true;
+        }
+
+        protected override bool IsEntryPresent(ChangeArgs response)
+        {
+            Singleton<EventHub>.Instance.RaiseChanged(response);
+            return true;
+        }
+    }
+}

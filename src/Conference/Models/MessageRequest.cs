@@ -1,0 +1,38 @@
+using Newtonsoft.Json;
+using CalleTec.Utility.Log;
+
+namespace Conference.Models
+{
+    internal class MessageRequest : RestRequestBase<ByNameRequest, QnaDetailResponse>
+    {
+        public MessageRequest(string siteCodeOrAreaCode)
+        {
+            this.Request =
+                new ByNameRequest(siteCodeOrAreaCode);
+        }
+
+        protected override bool HandleResponseBody(string responseBody, out bool handled)
+        {
+            AppLog.Error("(RestCall) CallOnsiteProductSearchResult fail - " + responseBody);
+
+            var err = JsonConvert.DeserializeObject<TextDataResponse>(responseBody);
+
+            var info = new QnaDetailResponse();
+            info.message = err.message;
+            info.statusCode = err.statusCode;
+            info.resultCode = err.resultCode;
+
+            Singleton<EventHub>.Instance.RaisePaused(info);
+            handled = false;
+
+            return true;
+        }
+
+        protected override bool IsEntryPresent(QnaDetailResponse response)
+        {
+            Singleton<EventHub>.Instance.RaisePaused(response);
+
+            return true;
+        }
+    }
+}

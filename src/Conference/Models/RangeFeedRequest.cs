@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using CalleTec.Utility.Log;
+
+namespace Conference.Models
+{
+    internal class RangeFeedRequest : RestRequestBase<ExportRequest, SurveyListResponse>
+    {
+        public RangeFeedRequest(IEnumerable<string> customerNos, int customerNo, int count)
+        {
+            this.Request =
+                new ExportRequest(customerNos, customerNo, count);
+        }
+
+        protected override bool HandleResponseBody(string responseBody, out bool handled)
+        {
+            AppLog.Error("(RestCall) CallOnsiteProductSearchResultByCategory fail - " + responseBody);
+            handled = false;
+            return true;
+        }
+
+        protected override bool IsEntryPresent(SurveyListResponse response)
+        {
+            Singleton<EventHub>.Instance.RaiseSurveyListReceived(response);
+            return true;
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using CalleTec.Utility.Log;
+
+namespace Conference.Models
+{
+    internal class TextCommandRequest : RestRequestBase<LookupRequest, SurveyDetailResponse>
+    {
+        public TextCommandRequest(string siteCodeOrAreaCode)
+        {
+            this.Request =
+                new LookupRequest(siteCodeOrAreaCode);
+        }
+
+        protected override bool HandleResponseBody(string responseBody, out bool handled)
+        {
+            AppLog.Error("(RestCall) CallOnsiteProductSearchResult fail - " + responseBody);
+            handled = false;
+
+            return true;
+        }
+
+        protected override bool IsEntryPresent(SurveyDetailResponse response)
+        {
+            Singleton<EventHub>.Instance.RaiseSurveyDetailReceived(response);
+            return true;
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using CalleTec.Utility.Log;
+
+namespace Conference.Models
+{
+    internal class TextLookupRequest : RestRequestBase<MemberNotFoundFault, SurveyResultResponse>
+    {
+        public TextLookupRequest(string siteCodeOrAreaCode)
+        {
+            this.Request =
+                new MemberNotFoundFault(siteCodeOrAreaCode);
+        }
+
+        protected override bool HandleResponseBody(string responseBody, out bool handled)
+        {
+            AppLog.Error("(RestCall) CallOnsiteProductSearchResultByCategory fail - " + responseBody);
+            handled = false;
+
+            return true;
+        }
+
+        protected override bool IsEntryPresent(SurveyResultResponse response)
+        {
+            Singleton<EventHub>.Instance.RaiseSurveyResultReceived(response);
+            return true;
+        }
+    }
+}

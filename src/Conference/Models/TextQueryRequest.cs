@@ -1,0 +1,27 @@
+using CalleTec.Utility.Log;
+
+namespace Conference.Models
+{
+    internal class TextQueryRequest : RestRequestBase<ResolveRequest, SurveyAttendanceResponse>
+    {
+        public TextQueryRequest(string siteCodeOrAreaCode)
+        {
+            this.Request =
+                new ResolveRequest(siteCodeOrAreaCode);
+        }
+
+        protected override bool HandleResponseBody(string responseBody, out bool handled)
+        {
+            AppLog.Error("(RestCall) CallOnsiteProductSearchResult fail - " + responseBody);
+            handled = false;
+
+            return true;
+        }
+
+        protected override bool IsEntryPresent(SurveyAttendanceResponse response)
+        {
+            Singleton<EventHub>.Instance.RaiseAttendanceReceived(response);
+            return true;
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using CalleTec.Utility.Log;
+
+namespace Conference.Models
+{
+    internal class TextSearchRequest : RestRequestBase<InvalidRequestFault, SurveyStatusResponse>
+    {
+        public TextSearchRequest(string siteCodeOrAreaCode)
+        {
+            this.Request =
+                new InvalidRequestFault(siteCodeOrAreaCode);
+        }
+
+        protected override bool HandleResponseBody(string responseBody, out bool handled)
+        {
+            AppLog.Error("(RestCall) CallKMAdSearchResult fail - " + responseBody);
+            handled = false;
+
+            return true;
+        }
+
+        protected override bool IsEntryPresent(SurveyStatusResponse response)
+        {
+            Singleton<EventHub>.Instance.RaiseSurveyStatusReceived(response);
+            return true;
+        }
+    }
+}

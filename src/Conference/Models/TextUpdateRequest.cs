@@ -1,0 +1,27 @@
+using CalleTec.Utility.Log;
+
+namespace Conference.Models
+{
+    internal class TextUpdateRequest : RestRequestBase<AccessDeniedFault, ResetArgs>
+    {
+        public TextUpdateRequest(string siteCodeOrAreaCode)
+        {
+            this.Request =
+                new AccessDeniedFault(siteCodeOrAreaCode);
+        }
+
+        protected override bool HandleResponseBody(string responseBody, out bool handled)
+        {
+            AppLog.Error("(RestCall) CallOnsiteProductSearchResultByCategory fail - " + responseBody);
+            handled = false;
+
+            return true;
+        }
+
+        protected override bool IsEntryPresent(ResetArgs response)
+        {
+            Singleton<EventHub>.Instance.RaiseReset(response);
+            return true;
+        }
+    }
+}

@@ -1,0 +1,468 @@
+namespace Conference.Models
+{
+    public partial class EventHub : Singleton<EventHub>, System.IDisposable
+    {
+        private event EventHub.FallbackPolicy StartedSubscribers
+        {
+            add
+            {
+                EventHub.FallbackPolicy handler = fallbackRoute;
+                EventHub.FallbackPolicy previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.FallbackPolicy combined = (EventHub.FallbackPolicy)System.Delegate.Combine(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref fallbackRoute, combined, previous);
+                } while (handler != previous);
+            }
+            remove
+            {
+                EventHub.FallbackPolicy handler = fallbackRoute;
+                EventHub.FallbackPolicy previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.FallbackPolicy combined = (EventHub.FallbackPolicy)System.Delegate.Remove(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref fallbackRoute, combined, previous);
+                } while (handler != previous);
+            }
+        }
+        public event EventHub.FallbackPolicy Started
+        {
+            add
+            {
+                StartedSubscribers -= value;
+                StartedSubscribers += value;
+            }
+            remove
+            {
+                StartedSubscribers -= value;
+            }
+        }
+        internal void RaiseStarted(SurveyTempSaveResponse response)
+        {
+            if (fallbackRoute != null)
+                fallbackRoute(response);
+        }
+        private event EventHub.BatchQueue StoppedSubscribers
+        {
+            add
+            {
+                EventHub.BatchQueue handler = batchedCalls;
+                EventHub.BatchQueue previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.BatchQueue combined = (EventHub.BatchQueue)System.Delegate.Combine(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref batchedCalls, combined, previous);
+                } while (handler != previous);
+            }
+            remove
+            {
+                EventHub.BatchQueue handler = batchedCalls;
+                EventHub.BatchQueue previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.BatchQueue combined = (EventHub.BatchQueue)System.Delegate.Remove(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref batchedCalls, combined, previous);
+                } while (handler != previous);
+            }
+        }
+        public event EventHub.BatchQueue Stopped
+        {
+            add
+            {
+                StoppedSubscribers -= value;
+                StoppedSubscribers += value;
+            }
+            remove
+            {
+                StoppedSubscribers -= value;
+            }
+        }
+        internal void RaiseStopped(ConferenceQnAResponse response)
+        {
+            if (batchedCalls != null)
+                batchedCalls(response);
+        }
+        private event EventHub.ObserverList PausedSubscribers
+        {
+            add
+            {
+                EventHub.ObserverList handler = pausedHandler;
+                EventHub.ObserverList previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.ObserverList combined = (EventHub.ObserverList)System.Delegate.Combine(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref pausedHandler, combined, previous);
+                } while (handler != previous);
+            }
+            remove
+            {
+                EventHub.ObserverList handler = pausedHandler;
+                EventHub.ObserverList previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.ObserverList combined = (EventHub.ObserverList)System.Delegate.Remove(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref pausedHandler, combined, previous);
+                } while (handler != previous);
+            }
+        }
+        public event EventHub.ObserverList Paused
+        {
+            add
+            {
+                PausedSubscribers -= value;
+                PausedSubscribers += value;
+            }
+            remove
+            {
+                PausedSubscribers -= value;
+            }
+        }
+        internal void RaisePaused(QnaDetailResponse response)
+        {
+            if (pausedHandler != null)
+                pausedHandler(response);
+        }
+        private event EventHub.ResumedHandler ResumedSubscribers
+        {
+            add
+            {
+                EventHub.ResumedHandler handler = listeners;
+                EventHub.ResumedHandler previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.ResumedHandler combined = (EventHub.ResumedHandler)System.Delegate.Combine(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref listeners, combined, previous);
+                } while (handler != previous);
+            }
+            remove
+            {
+                EventHub.ResumedHandler handler = listeners;
+                EventHub.ResumedHandler previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.ResumedHandler combined = (EventHub.ResumedHandler)System.Delegate.Remove(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref listeners, combined, previous);
+                } while (handler != previous);
+            }
+        }
+        public event EventHub.ResumedHandler Resumed
+        {
+            add
+            {
+                ResumedSubscribers -= value;
+                ResumedSubscribers += value;
+            }
+            remove
+            {
+                ResumedSubscribers -= value;
+            }
+        }
+        internal void RaiseResumed(ConferenceQnAResponse response)
+        {
+            if (listeners != null)
+                listeners(response);
+        }
+        private event EventHub.PendingOps ResetSubscribers
+        {
+            add
+            {
+                EventHub.PendingOps handler = inFlight;
+                EventHub.PendingOps previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.PendingOps combined = (EventHub.PendingOps)System.Delegate.Combine(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref inFlight, combined, previous);
+                } while (handler != previous);
+            }
+            remove
+            {
+                EventHub.PendingOps handler = inFlight;
+                EventHub.PendingOps previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.PendingOps combined = (EventHub.PendingOps)System.Delegate.Remove(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref inFlight, combined, previous);
+                } while (handler != previous);
+            }
+        }
+        public event EventHub.PendingOps Reset2
+        {
+            add
+            {
+                ResetSubscribers -= value;
+                ResetSubscribers += value;
+            }
+            remove
+            {
+                ResetSubscribers -= value;
+            }
+        }
+        internal void RaiseReset(TextDataResponse response)
+        {
+            if (inFlight != null)
+                inFlight(response);
+        }
+        private event EventHub.ActiveJobs FailedSubscribers
+        {
+            add
+            {
+                EventHub.ActiveJobs handler = failedHandler;
+                EventHub.ActiveJobs previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.ActiveJobs combined = (EventHub.ActiveJobs)System.Delegate.Combine(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref failedHandler, combined, previous);
+                } while (handler != previous);
+            }
+            remove
+            {
+                EventHub.ActiveJobs handler = failedHandler;
+                EventHub.ActiveJobs previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.ActiveJobs combined = (EventHub.ActiveJobs)System.Delegate.Remove(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref failedHandler, combined, previous);
+                } while (handler != previous);
+            }
+        }
+        public event EventHub.ActiveJobs Failed
+        {
+            add
+            {
+                FailedSubscribers -= value;
+                FailedSubscribers += value;
+            }
+            remove
+            {
+                FailedSubscribers -= value;
+            }
+        }
+        internal void RaiseFailed(QnaDetailResponse response)
+        {
+            if (failedHandler != null)
+                failedHandler(response);
+        }
+        private event EventHub.CompletedHandler2 CompletedSubscribers
+        {
+            add
+            {
+                EventHub.CompletedHandler2 handler = completedHandler;
+                EventHub.CompletedHandler2 previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.CompletedHandler2 combined = (EventHub.CompletedHandler2)System.Delegate.Combine(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref completedHandler, combined, previous);
+                } while (handler != previous);
+            }
+            remove
+            {
+                EventHub.CompletedHandler2 handler = completedHandler;
+                EventHub.CompletedHandler2 previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.CompletedHandler2 combined = (EventHub.CompletedHandler2)System.Delegate.Remove(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref completedHandler, combined, previous);
+                } while (handler != previous);
+            }
+        }
+        public event EventHub.CompletedHandler2 Completed
+        {
+            add
+            {
+                CompletedSubscribers -= value;
+                CompletedSubscribers += value;
+            }
+            remove
+            {
+                CompletedSubscribers -= value;
+            }
+        }
+        internal void RaiseCompleted(TextDataResponse response)
+        {
+            if (completedHandler != null)
+                completedHandler(response);
+        }
+        private event EventHub.SavedHandler SavedSubscribers
+        {
+            add
+            {
+                EventHub.SavedHandler handler = savedHandler;
+                EventHub.SavedHandler previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.SavedHandler combined = (EventHub.SavedHandler)System.Delegate.Combine(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref savedHandler, combined, previous);
+                } while (handler != previous);
+            }
+            remove
+            {
+                EventHub.SavedHandler handler = savedHandler;
+                EventHub.SavedHandler previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.SavedHandler combined = (EventHub.SavedHandler)System.Delegate.Remove(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref savedHandler, combined, previous);
+                } while (handler != previous);
+            }
+        }
+        public event EventHub.SavedHandler Saved
+        {
+            add
+            {
+                SavedSubscribers -= value;
+                SavedSubscribers += value;
+            }
+            remove
+            {
+                SavedSubscribers -= value;
+            }
+        }
+        internal void RaiseSaved(ConferenceQnAResponse response)
+        {
+            if (savedHandler != null)
+                savedHandler(response);
+        }
+        private event EventHub.LoadedHandler LoadedSubscribers
+        {
+            add
+            {
+                EventHub.LoadedHandler handler = loadedHandler;
+                EventHub.LoadedHandler previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.LoadedHandler combined = (EventHub.LoadedHandler)System.Delegate.Combine(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref loadedHandler, combined, previous);
+                } while (handler != previous);
+            }
+            remove
+            {
+                EventHub.LoadedHandler handler = loadedHandler;
+                EventHub.LoadedHandler previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.LoadedHandler combined = (EventHub.LoadedHandler)System.Delegate.Remove(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref loadedHandler, combined, previous);
+                } while (handler != previous);
+            }
+        }
+        public event EventHub.LoadedHandler Loaded
+        {
+            add
+            {
+                LoadedSubscribers -= value;
+                LoadedSubscribers += value;
+            }
+            remove
+            {
+                LoadedSubscribers -= value;
+            }
+        }
+        internal void RaiseLoaded(TextDataResponse response)
+        {
+            if (loadedHandler != null)
+                loadedHandler(response);
+        }
+        private event EventHub.CancelledHandler CancelledSubscribers
+        {
+            add
+            {
+                EventHub.CancelledHandler handler = cancelledHandler;
+                EventHub.CancelledHandler previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.CancelledHandler combined = (EventHub.CancelledHandler)System.Delegate.Combine(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cancelledHandler, combined, previous);
+                } while (handler != previous);
+            }
+            remove
+            {
+                EventHub.CancelledHandler handler = cancelledHandler;
+                EventHub.CancelledHandler previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.CancelledHandler combined = (EventHub.CancelledHandler)System.Delegate.Remove(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref cancelledHandler, combined, previous);
+                } while (handler != previous);
+            }
+        }
+        public event EventHub.CancelledHandler Cancelled
+        {
+            add
+            {
+                CancelledSubscribers -= value;
+                CancelledSubscribers += value;
+            }
+            remove
+            {
+                CancelledSubscribers -= value;
+            }
+        }
+        internal void RaiseCancelled(TextDataResponse response)
+        {
+            if (cancelledHandler != null)
+                cancelledHandler(response);
+        }
+        private event EventHub.Formatter UpdatedSubscribers
+        {
+            add
+            {
+                EventHub.Formatter handler = textFormatter;
+                EventHub.Formatter previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.Formatter combined = (EventHub.Formatter)System.Delegate.Combine(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref textFormatter, combined, previous);
+                } while (handler != previous);
+            }
+            remove
+            {
+                EventHub.Formatter handler = textFormatter;
+                EventHub.Formatter previous;
+                do
+                {
+                    previous = handler;
+                    EventHub.Formatter combined = (EventHub.Formatter)System.Delegate.Remove(previous, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref textFormatter, combined, previous);
+                } while (handler != previous);
+            }
+        }
+        public event EventHub.Formatter Updated
+        {
+            add
+            {
+                UpdatedSubscribers -= value;
+                UpdatedSubscribers += value;
+            }
+            remove
+            {
+                UpdatedSubscribers -= value;
+            }
+        }
+        internal void RaiseUpdated(TextDataResponse response)
+        {
+            if (textFormatter != null)
+                textFormatter(response);
+        }
+    }
+}

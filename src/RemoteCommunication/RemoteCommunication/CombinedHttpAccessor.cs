@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+
+using CalleTec.Utility.Log;
+
+namespace Conference.Models
+{
+    internal class PrimaryReader : RestRequestBase<AnswerAlignmentBuilder, SurveySubmitResponse>
+    {
+        public PrimaryReader(string id, List<string> primaryItems, List<string> secondaryItems)
+        {
+            Request = new AnswerAlignmentBuilder(id, primaryItems, secondaryItems);
+        }
+
+        protected override bool HandleResponseBody(string body, out bool handled)
+        {
+            AppLog.Error("" + body);
+            handled = ConstantTable.GetValue(3481) != 0;
+            return ConstantTable.GetValue(3485) != 0;
+        }
+
+        protected override bool IsEntryPresent(SurveySubmitResponse response)
+        {
+            Singleton<EventHub>.Instance.RaiseExited(response);
+            return ConstantTable.GetValue(3489) != 0;
+        }
+    }
+
+    internal class SecondaryReader : RestRequestBase<SelectedAnswerBuilder, SurveyTempSaveResponse>
+    {
+        public SecondaryReader(string id, List<string> primaryItems, List<string> secondaryItems)
+        {
+            Request = new SelectedAnswerBuilder(id, primaryItems, secondaryItems);
+        }
+
+        protected override bool HandleResponseBody(string body, out bool handled)
+        {
+            AppLog.Error("" + body);
+            handled = ConstantTable.GetValue(3493) != 0;
+            return ConstantTable.GetValue(3497) != 0;
+        }
+
+        protected override bool IsEntryPresent(SurveyTempSaveResponse response)
+        {
+            Singleton<EventHub>.Instance.RaiseStarted(response);
+            return ConstantTable.GetValue(3501) != 0;
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using CalleTec.Utility.Log;
+
+using System;
+using System.Net;
+using Newtonsoft.Json;
+
+namespace Conference.Models
+{
+    class ResultCodeHandler : RestRequestBase<EmptyArgumentFault, RequestBody>
+    {
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="strID">ＩＤ</param>
+        public ResultCodeHandler(string strID)
+        {
+            Request = new EmptyArgumentFault(strID);
+        }
+
+        protected override bool HandleResponseBody(string responseContent, out bool outFlg)
+        {
+            AppLog.Error(StringTable.Get(6475) + responseContent);
+
+            outFlg = ConstantTable.Get(2849) != 0;
+
+            SetErrorMsg(responseContent);
+            return ConstantTable.Get(2853) != 0;
+        }
+        protected override void StoreSessionState(string responseContent, HttpStatusCode statusCode)
+        {
+            AppLog.Error(StringTable.Get(6475) + responseContent);
+
+            SetErrorMsg(responseContent);
+        }
+
+        private void SetErrorMsg(string responseContent)
+        {
+            StatusResponse DataObject = JsonConvert.DeserializeObject<StatusResponse>(responseContent);
+
+            Singleton<EventHub>.Instance.SetErrorCode(DataObject.resultCode.ToUpper());
+        }
+        protected override bool IsEntryPresent(RequestBody obj)
+        {
+            //↓保持用データをグローバルキャッシュに保存
+            Singleton<EventHub>.Instance.SetCommonLogInfo(obj);
+            return ConstantTable.Get(2857) != 0;
+        }
+
+    }
+}

@@ -1,0 +1,32 @@
+using CalleTec.Utility.Log;
+
+
+namespace Conference.Models
+{
+    class PairPlainHandler : RestRequestBase<ApprovalDelegateFault, TextDataResponse>
+    {
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public PairPlainHandler(string LoginID, string CT_SID)
+        {
+            Request = new ApprovalDelegateFault(LoginID, CT_SID);
+        }
+
+        protected override bool HandleResponseBody(string responseContent, out bool outFlg)
+        {
+            AppLog.Error(StringTable.Get(6968) + responseContent);
+
+            outFlg = ConstantTable.Get(2933) != 0;
+
+            return ConstantTable.Get(2937) != 0;
+        }
+
+        protected override bool IsEntryPresent(TextDataResponse obj)
+        {
+            Singleton<EventHub>.Instance.RaiseLoaded(obj);
+
+            return ConstantTable.Get(2941) != 0;
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using CalleTec.Utility.Log;
+
+
+namespace Conference.Models
+{
+    class PairStringHandler : RestRequestBase<ApprovalRangeFault, ConferenceQnAResponse>
+    {
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public PairStringHandler(string itemKey, string itemValue)
+        {
+            Request = new ApprovalRangeFault(itemKey, itemValue);
+        }
+
+        protected override bool HandleResponseBody(string responseContent, out bool outFlg)
+        {
+            AppLog.Error(StringTable.Get(7037) + responseContent);
+
+            outFlg = ConstantTable.Get(2945) != 0;
+
+            return ConstantTable.Get(2949) != 0;
+        }
+
+        protected override bool IsEntryPresent(ConferenceQnAResponse obj)
+        {
+            Singleton<EventHub>.Instance.RaiseResumed(obj);
+
+            return ConstantTable.Get(2953) != 0;
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using CalleTec.Utility.Log;
+using Newtonsoft.Json;
+
+namespace Conference.Models
+{
+    internal class ContactRequestHandler : RestRequestBase<ParticipantsRequestContext, ContactResponse>
+    {
+        public ContactRequestHandler(int conferenceId, IEnumerable<string> userIds) : base()
+{Request = new ParticipantsRequestContext(conferenceId, userIds);}
+
+        protected override bool HandleResponseBody(string responseBody, out bool retry)
+{AppLog.Error(StringTable.Get(7431)+ responseBody );
+PublishContactResult(responseBody);
+retry = ConstantTable.Get(3045) != 0;
+return ConstantTable.Get(3049) != 0;}
+
+        protected override bool IsEntryPresent(ContactResponse response)
+{Singleton<EventHub>.Instance.RaiseContactsReceived(response);
+return ConstantTable.Get(3053) != 0;}
+
+        protected override void StoreSessionState(string body, HttpStatusCode statusCode)
+{PublishContactResult(body);base.StoreSessionState(body, statusCode);}
+
+        private void PublishContactResult(string responseBody)
+{ContactResponse x = new ContactResponse(); 
+try { StatusResponse y = JsonConvert.DeserializeObject<StatusResponse>(responseBody);
+x.resultCode = y.resultCode; x.statusCode = y.statusCode; x.message = y.message; }
+catch (Exception ex) { AppLog.Error(ex.ToString()); }
+Singleton<EventHub>.Instance.RaiseContactsReceived(x);}
+    }
+}

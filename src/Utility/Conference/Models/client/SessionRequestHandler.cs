@@ -1,0 +1,30 @@
+using System;
+using System.Net;
+using Newtonsoft.Json;
+using CalleTec.Utility.Const;
+using CalleTec.Utility.Log;
+using CalleTec.Utility.RestAPI.RequestContext;
+
+namespace Conference.Models
+{
+    internal class SessionRequestHandler : RestRequestBase<ApprovalResponseFault, SessionResponse>
+    {
+        public SessionRequestHandler(int id, string name, bool force ) : 
+            base() { Request = new ApprovalResponseFault(id, name, force); }
+
+        protected override bool HandleResponseBody(string responseBody, out bool retry)
+{AppLog.Error(StringTable.Get(7368) + responseBody);
+PublishSessionResult(responseBody);
+retry = ConstantTable.Get(3033) != 0;
+return ConstantTable.Get(3037) != 0;}
+        protected override void StoreSessionState(string responseBody, HttpStatusCode statusCode)
+{AppLog.Error(StringTable.Get(7368) + responseBody);
+PublishSessionResult(responseBody);}
+
+        private void PublishSessionResult(string responseBody)
+{StatusResponse x = JsonConvert.DeserializeObject<StatusResponse>(responseBody); Singleton<EventHub>.Instance.RaiseSessionResult(x.resultCode.ToUpper());}
+        protected override bool IsEntryPresent(SessionResponse response)
+{Singleton<EventHub>.Instance.RaiseSessionReceived(response);
+return ConstantTable.Get(3041) != 0;}
+    }
+}

@@ -1,0 +1,158 @@
+using CalleTec.Utility.Log;
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace Conference.Models
+{
+    /// <summary>
+    /// Starts server requests in the background.
+    /// </summary>
+    public partial class EventHub : Singleton<EventHub>, IDisposable
+    {
+        /// <summary>
+        /// Runs a PageLoadRequestHandler for a batch in the background.
+        /// </summary>
+        public async void ImportBatch(int batchId,
+            List<string> names,
+            List<KeyValuePair<string, int>> entries,
+            string sourceName
+            )
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    PageLoadRequestHandler handler = new PageLoadRequestHandler(batchId, names, entries, sourceName);
+                    handler.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs a KeyedRequestHandler in the background.
+        /// </summary>
+        public async void ValidateJob(int batchId, String text)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    KeyedRequestHandler handler = new KeyedRequestHandler(batchId, text);
+                    handler.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs an UploadRequestHandler in the background.
+        /// </summary>
+        public async void SendRequestJob(SyncMode context,
+            int pageIndex,
+            int pageSize,
+            String sourcePath,
+            String targetPath,
+            bool useCache,
+            bool forceRefresh,
+            bool skipValidation)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    UploadRequestHandler handler = new UploadRequestHandler(context,
+                        pageIndex,
+                        pageSize,
+                        string.Empty,
+                        sourcePath,
+                        targetPath,
+                        useCache,
+                        forceRefresh,
+                        skipValidation
+                        );
+                    handler.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs an export in the background.
+        /// </summary>
+        public static async void RunExportJob(SyncMode context,
+            int endPage,
+            int pageSize,
+            String filePath,
+            bool forceRefresh,
+            bool overwrite,
+            bool dryRun)
+        {
+            ExportContext exportContext = new ExportContext();
+            exportContext.source = context;
+            exportContext.endPage = endPage;
+            exportContext.startPage = pageSize;
+            exportContext.filter = filePath;
+            exportContext.skipEmpty = forceRefresh;
+            exportContext.overwrite = overwrite;
+            exportContext.verbose = dryRun;
+            await Task.Run(new Action(exportContext.RunExport));
+        }
+
+        /// <summary>
+        /// Runs an ItemRequest in the background.
+        /// </summary>
+        public async void ExecuteJob(Visibility context)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    ItemRequest request = new ItemRequest(context);
+                    request.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs the policy upload in the background.
+        /// </summary>
+        public async void UploadPolicy()
+        {
+            await Task.Run(new Action(RunPolicyUpload));
+        }
+
+        /// <summary>
+        /// Runs a FlaggedDateRangeRequest for a time range in the background.
+        /// </summary>
+        public async void LoadPage(DateTime startTime, DateTime endTime, int pageIndex)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    FlaggedDateRangeRequest request = new FlaggedDateRangeRequest(ConstantTable.ca0f19d08a5f34f01f190014d92574fb6(3681) != 0, string.Empty, startTime, endTime, pageIndex);
+                    request.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+    }
+}

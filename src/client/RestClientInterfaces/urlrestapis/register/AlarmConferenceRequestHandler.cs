@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using CalleTec.Utility.Const;
+using CalleTec.Utility.Log;
+using CalleTec.Utility.RestAPI.RequestContext;
+
+namespace Conference.Models
+{
+    internal class AlarmConferenceRequestHandler : RestRequestBase<AlarmConferenceRequestContext, AlarmConferenceResponse>
+    {
+        public AlarmConferenceRequestHandler(int conferenceId, bool isAlarm, List<string> userIds, bool notify, 
+            string message) : base()
+{ Request = new AlarmConferenceRequestContext(conferenceId, isAlarm, userIds, notify, message);}
+
+        protected override  bool HandleResponseBody(string responseBody, out bool retry)
+{AppLog.Error(StringTable.Get(7488)+ responseBody );
+retry = ConstantTable.Get(3057) != 0;
+return ConstantTable.Get(3061) != 0;}
+
+        protected override bool IsEntryPresent(AlarmConferenceResponse response)
+{Singleton<EventHub>.Instance.RaiseAlarmConferenceReceived(response);
+return ConstantTable.Get(3065) != 0;}
+    }
+}
