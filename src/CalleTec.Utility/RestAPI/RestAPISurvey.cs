@@ -520,7 +520,7 @@ namespace Conference.Models
         public System.Nullable<int>	qustRspndNum = ConstantTable.GetInt32(1853);
 
         [System.Runtime.Serialization.DataMemberAttribute(Name = "srvyExmps")]
-        public IEnumerable<StatusChoice> statusDataList = null;
+        public IEnumerable<ExampleStatus> statusDataList = null;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "srvyRspsRt")]
         public System.Nullable<System.Double>	srvyRspsRt = ConstantTable.GetDouble(1857);

@@ -10,7 +10,7 @@ namespace Conference.Models
     {
         public ToggleRequest(bool enabled)
         {
-            this.Kind = HttpMethod.Post;
+            this.Kind = HttpMethod.POST;
             this.BasePath = StringTable.Get(990);
             this.TrailingPath = StringTable.Get(990);
             this.ResourcePath = string.Format(StringTable.Get(3526), new object[] { "create_labroom.cgi" });
@@ -25,7 +25,7 @@ namespace Conference.Models
     {
         public ResetRequest()
         {
-            this.Kind = HttpMethod.Get;
+            this.Kind = HttpMethod.GET;
             this.BasePath = StringTable.Get(990);
             this.TrailingPath = StringTable.Get(990);
             this.ResourcePath = string.Format(StringTable.Get(3588), new object[] { "delete_labroom.cgi" });
@@ -39,23 +39,23 @@ namespace Conference.Models
     {
         public ResponseRequest(SyncMode mode, int firstValue, int secondValue, string text, string modeValue, bool isForced)
         {
-            this.Kind = HttpMethod.Get;
+            this.Kind = HttpMethod.GET;
             this.BasePath = StringTable.Get(990);
             this.TrailingPath = StringTable.Get(990);
             this.ResourcePath = string.Format(StringTable.Get(3617), new object[] { "update_device.cgi" });
-            if (mode == SyncMode.Enable)
+            if (mode == SyncMode.Full)
             {
                 this.QueryParameters[StringTable.Get(3634)] = true;
             }
-            else if (mode == SyncMode.Disable)
+            else if (mode == SyncMode.Partial)
             {
                 this.QueryParameters[StringTable.Get(3669)] = false;
             }
-            else if (mode == SyncMode.Update)
+            else if (mode == SyncMode.Delta)
             {
                 if (!string.IsNullOrEmpty(modeValue)) this.QueryParameters[StringTable.Get(3410)] = modeValue;
             }
-            else if (mode == SyncMode.Append)
+            else if (mode == SyncMode.Forced)
             {
                 if (!string.IsNullOrEmpty(modeValue)) this.QueryParameters[StringTable.Get(3700)] = modeValue;
             }
@@ -77,7 +77,7 @@ namespace Conference.Models
     {
         public IdRequest(int id)
         {
-            this.Kind = HttpMethod.Post;
+            this.Kind = HttpMethod.POST;
             this.BasePath = StringTable.Get(990);
             this.TrailingPath = StringTable.Get(990);
             this.ResourcePath = string.Format(StringTable.Get(3810), id);
@@ -96,7 +96,7 @@ namespace Conference.Models
     {
         public NamedIdRequest(int id, string name)
         {
-            this.Kind = HttpMethod.Post;
+            this.Kind = HttpMethod.POST;
             this.BasePath = StringTable.Get(990);
             this.TrailingPath = StringTable.Get(990);
             this.ResourcePath = string.Format(StringTable.Get(4043), id, name);
@@ -110,7 +110,7 @@ namespace Conference.Models
     {
         public PairRequest(string firstValue, string secondValue)
         {
-            this.Kind = HttpMethod.Post;
+            this.Kind = HttpMethod.POST;
             this.BasePath = StringTable.Get(990);
             this.TrailingPath = StringTable.Get(990);
             this.ResourcePath = string.Format(StringTable.Get(4124), new object[] { "upload_file.cgi" });
@@ -134,7 +134,7 @@ string extraValue
 , List<string> questionTexts, List<string> questionTypes, List<List<string>> exampleLines
 )
         {
-            this.Kind = HttpMethod.Post;
+            this.Kind = HttpMethod.POST;
             this.BasePath = StringTable.Get(990);
             this.TrailingPath = StringTable.Get(990);
             this.ResourcePath = string.Format(CultureInfo.CurrentCulture, StringTable.Get(4283), "create_survey.cgi");

@@ -10,7 +10,7 @@ namespace Conference.Models
     {
         public DescriptionRequest(string id)
         {
-            this.Kind = HttpMethod.Post;
+            this.Kind = HttpMethod.POST;
             this.BasePath = StringTable.Get(990);
             this.TrailingPath = StringTable.Get(990);
             this.ResourcePath = string.Format(CultureInfo.CurrentCulture, StringTable.Get(4372), id);
@@ -25,7 +25,7 @@ namespace Conference.Models
     {
         public TitleRequest(string id)
         {
-            this.Kind = HttpMethod.Post;
+            this.Kind = HttpMethod.POST;
             this.BasePath = StringTable.Get(990);
             this.TrailingPath = StringTable.Get(990);
             this.ResourcePath = string.Format(CultureInfo.CurrentCulture, StringTable.Get(4437), id);
@@ -42,7 +42,7 @@ string extraValue
 , List<string> questionTexts, List<string> questionTypes, List<List<string>> exampleLines
 )
         {
-            this.Kind = HttpMethod.Post;
+            this.Kind = HttpMethod.POST;
             this.BasePath = StringTable.Get(990);
             this.TrailingPath = StringTable.Get(990);
             this.ResourcePath = string.Format(CultureInfo.CurrentCulture, StringTable.Get(4480), id);

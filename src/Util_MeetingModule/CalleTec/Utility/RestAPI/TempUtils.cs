@@ -11,7 +11,7 @@ namespace Conference.Models
     {
         public MissingParameterException(string conferenceNo, string flag = "N")
         {
-            this.Kind = HttpMethod.Get;
+            this.Kind = HttpMethod.GET;
             this.BasePath = StringTable.Get(990);
             this.TrailingPath = StringTable.Get(990);
             this.Payload.Add(StringTable.Get(4515), flag);
@@ -24,7 +24,7 @@ namespace Conference.Models
     {
         public EmptyInputException(string conferenceNo)
         {
-            this.Kind = HttpMethod.Get;
+            this.Kind = HttpMethod.GET;
             this.BasePath = StringTable.Get(990);
             this.TrailingPath = StringTable.Get(990);
             this.ResourcePath = string.Format(System.Globalization.CultureInfo.CurrentCulture, StringTable.Get(4579), conferenceNo);
@@ -35,7 +35,7 @@ namespace Conference.Models
     {
         public InvalidParameterException(string conferenceNo, string flag = "N")
         {
-            this.Kind = HttpMethod.Post;
+            this.Kind = HttpMethod.POST;
             this.BasePath = StringTable.Get(990);
             this.TrailingPath = StringTable.Get(990);
             this.Payload.Add(StringTable.Get(4515), flag);
@@ -47,7 +47,7 @@ namespace Conference.Models
     {
         public OutOfRangeException(string conferenceNo, string flag = "N")
         {
-            this.Kind = HttpMethod.Post;
+            this.Kind = HttpMethod.POST;
             this.BasePath = StringTable.Get(990);
             this.TrailingPath = StringTable.Get(990);
             this.Payload.Add(StringTable.Get(4515), flag);
@@ -60,7 +60,7 @@ namespace Conference.Models
     {
         public AnswerAlignmentBuilder(string conferenceNo, List<string> answerTypes, List<string> answerValues)
         {
-            this.Kind = HttpMethod.Post;
+            this.Kind = HttpMethod.POST;
             this.BasePath = StringTable.Get(990);
             this.TrailingPath = StringTable.Get(990);
             this.ResourcePath = string.Format(System.Globalization.CultureInfo.CurrentCulture, StringTable.Get(4788), conferenceNo);
@@ -127,7 +127,7 @@ namespace Conference.Models
 
         public SelectedAnswerBuilder(string conferenceNo, List<string> answerKeys, List<string> answerValues)
         {
-            this.Kind = HttpMethod.Post;
+            this.Kind = HttpMethod.POST;
             this.BasePath = StringTable.Get(990);
             this.TrailingPath = StringTable.Get(990);
 

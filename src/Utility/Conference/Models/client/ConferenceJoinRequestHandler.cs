@@ -1,6 +1,4 @@
 using System.Web;
-using CalleTec.Utility.Const;
-using CalleTec.Utility.Extension;
 using CalleTec.Utility.Log;
 using CalleTec.Utility.RestAPI.RequestContext;
 using Newtonsoft.Json;

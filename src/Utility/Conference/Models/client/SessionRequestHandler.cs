@@ -1,7 +1,6 @@
 using System;
 using System.Net;
 using Newtonsoft.Json;
-using CalleTec.Utility.Const;
 using CalleTec.Utility.Log;
 using CalleTec.Utility.RestAPI.RequestContext;
 

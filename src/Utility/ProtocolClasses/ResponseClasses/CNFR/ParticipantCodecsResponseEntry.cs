@@ -13,5 +13,8 @@ namespace Conference.Models
 
         [DataMember(Name = "englishCodecName")]
         public string englishCodecName = string.Empty;
+
+        [DataMember(Name = "available")]
+        public bool available = false;
     }
 }

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using CalleTec.Utility;
-using CalleTec.Utility.Const;
-using CalleTec.Utility.Extension;
 using CalleTec.Utility.Log;
 using CalleTec.Utility.RestAPI.RequestContext;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CalleTec.Utility.Const;
 using CalleTec.Utility.Log;
 using CalleTec.Utility.RestAPI.RequestContext;
 

@@ -1,7 +1,5 @@
 using System.Web;
 using CalleTec.Utility;
-using CalleTec.Utility.Const;
-using CalleTec.Utility.Extension;
 using CalleTec.Utility.Log;
 using CalleTec.Utility.RestAPI.RequestContext;
 

@@ -1,5 +1,4 @@
 using CalleTec.Utility;
-using CalleTec.Utility.Const;
 using CalleTec.Utility.Log;
 using CalleTec.Utility.RestAPI.RequestContext;
 using Newtonsoft.Json;

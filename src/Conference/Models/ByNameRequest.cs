@@ -1,0 +1,15 @@
+using System.Globalization;
+
+namespace Conference.Models
+{
+    class ByNameRequest : RequestBase
+    {
+        public ByNameRequest(string qnaId)
+        {
+            this.Kind = HttpMethod.GET;
+            this.BasePath = "application/json";
+            this.TrailingPath = "application/json";
+            this.ResourcePath = string.Format(CultureInfo.CurrentCulture, "/qnas/{0}", qnaId);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Globalization;
+
+namespace Conference.Models
+{
+    class ResolveRequest : RequestBase
+    {
+        public ResolveRequest(string surveyId)
+        {
+            this.Kind = HttpMethod.GET;
+            this.BasePath = "application/json";
+            this.TrailingPath = "application/json";
+            this.ResourcePath = string.Format(CultureInfo.CurrentCulture, "/surveys/{0}/attendance", surveyId);
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Conference.Models
+{
+    class SearchRequest : RequestBase
+    {
+        public SearchRequest(IEnumerable<string> conferenceNos, int page, int size)
+        {
+            this.Kind = HttpMethod.GET;
+            this.BasePath = "application/json";
+            this.TrailingPath = "application/json";
+            this.ResourcePath = "/qnas";
+            if (conferenceNos != null && conferenceNos.Any()) this.QueryParameters["cnfrNo"] = string.Join(",", conferenceNos);
+            if (page > 0) this.QueryParameters["page"] = page;
+            if (size > 0) this.QueryParameters["size"] = size;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using CalleTec.Utility.RestAPI;
+
+namespace Conference.Models
+{
+    public class ConferenceJoinResponse : StatusResponse
+    {
+    }
+}
