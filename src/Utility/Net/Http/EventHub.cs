@@ -154,5 +154,29 @@ namespace Conference.Models
                 }
             });
         }
+
+        private sealed class ExportContext
+        {
+            public SyncMode source;
+            public int endPage;
+            public int startPage;
+            public String filter;
+            public bool skipEmpty;
+            public bool overwrite;
+            public bool verbose;
+
+            public void RunExport()
+            {
+                try
+                {
+                    UploadRequestHandler handler = new UploadRequestHandler(source, endPage, startPage, filter, string.Empty, string.Empty, skipEmpty, overwrite, verbose);
+                    handler.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            }
+        }
     }
 }

@@ -11,39 +11,6 @@ namespace Conference.Models
 {
     public partial class EventHub : Singleton<EventHub>, IDisposable
     {
-        private StateCache stateStore;
-        private RetryPolicy retryBackoff;
-        private RequestQueue pendingRequests;
-        private HeaderSet requestHeaders;
-        private CookieStore sessionCookies;
-        private TokenHolder bearerToken;
-        private TimeoutPolicy requestTimeout;
-        private Serializer payloadWriter;
-        private ResponseParser responseDecoder;
-        private ErrorMapper errorTranslator;
-        private Throttle sendGate;
-        private ConnectionPool socketPool;
-        private TokenCache tokenStash;
-        private ResponseReader bodyReader;
-        private ErrorLogger failureLog;
-        private StreamWriter uploadStream;
-        private RetryQueue deferredRetries;
-        private Dispatcher callDispatcher;
-        private CookieJar cookieBag;
-        private MediaTypeTable contentTypes;
-        private PageState pageSnapshot;
-        private ResultCache responseCache;
-        private UploadBuffer uploadChunks;
-        private DownloadBuffer downloadChunks;
-        private ClientFactory httpClientSource;
-        private Encryptor payloadCipher;
-        private Compressor payloadPacker;
-        private Validator inputChecker;
-        private ProxyResolver proxyLookup;
-        private CertificateStore trustedCerts;
-        private MessageHandlerChain handlerChain;
-        private ProgressTracker transferMeter;
-        private ChunkReader chunkSource;
         private ChangeHandler changeHandlers;
         private ResetHandler connState;
         private EventLog eventHistory;
@@ -66,7 +33,6 @@ namespace Conference.Models
         private LoadedHandler loadedHandler;
         private CancelledHandler cancelledHandler;
         private Formatter textFormatter;
-        private ObjectMapper dtoMapper;
 
         private RecordStatus environment = (RecordStatus)ConstantTable.Value(949);
         public string authToken = string.Empty;
@@ -253,6 +219,5 @@ namespace Conference.Models
                  PrivateCompleted();
         }
 
-        private event CancelledHandler2 PrivateCancelled;
     }
 }

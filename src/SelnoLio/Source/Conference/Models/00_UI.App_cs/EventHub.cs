@@ -50,6 +50,13 @@ namespace Conference.Models
             }
         }
 
+        private sealed partial class ResultHolder
+        {
+            public int PageIndex;
+            public string Title;
+            public bool IsEnabled;
+        }
+
         private sealed class SyncRetryRunner
         {
             public int itemId;
