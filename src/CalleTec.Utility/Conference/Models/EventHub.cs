@@ -173,6 +173,30 @@ namespace Conference.Models
         }
 
         /// <summary>
+        /// 后台发送ID列表时间段请求
+        /// </summary>
+        public Task<bool> LoadList(List<int> ids, DateTime startTime, DateTime endTime)
+        {
+            return RunInBackground(() => TryLoadList(ids, startTime, endTime));
+        }
+
+        /// <summary>
+        /// 后台发送可用项目请求
+        /// </summary>
+        public Task<bool> LoadListCount(List<int> ids, DateTime startTime, DateTime endTime, int limit)
+        {
+            return RunInBackground(() => TryLoadListCount(ids, startTime, endTime, limit));
+        }
+
+        /// <summary>
+        /// 后台发送带名称的时间段请求
+        /// </summary>
+        public async void LoadNamedItem(int id, string name, DateTime startTime, DateTime endTime, int pageIndex)
+        {
+            await Task.Run(() => RunNamedItem(id, name, startTime, endTime, pageIndex));
+        }
+
+        /// <summary>
         /// 发送ID列表请求
         /// </summary>
         private static void RunSingleId(int count)

@@ -155,6 +155,64 @@ namespace Conference.Models
             });
         }
 
+        /// <summary>
+        /// Signs in; the handler keeps the token the server issues.
+        /// </summary>
+        public Task<bool> SignIn(string userId, string password)
+        {
+            return RunInBackground(() =>
+            {
+                try
+                {
+                    SignInHandler handler = new SignInHandler(userId, password);
+                    return handler.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                    return false;
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs an IdRequestHandler for a client's update info in the background.
+        /// </summary>
+        public async void CheckClientUpdate(int id)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    IdRequestHandler handler = new IdRequestHandler(id);
+                    handler.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs a StringListRequest that creates a conference in the background.
+        /// </summary>
+        public async void CreateConference(DateTime startTime, List<string> participants)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    StringListRequest request = new StringListRequest(startTime, participants);
+                    request.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
         private sealed class ExportContext
         {
             public SyncMode source;

@@ -37,6 +37,7 @@ Payload[StringTable.Get(8156)] = ConstantTable.Get(3109) != 0;
 Payload[StringTable.Get(8173)] = ConstantTable.Get(3113) != 0;
 Payload[StringTable.Get(8190)] = participants[ConstantTable.Get(3117)] + StringTable.Get(7609);
 Payload[StringTable.Get(8201)] = StringTable.Get(46);
+Payload["startTime"] = startTime.ToString(StringTable.Get(58));
         }
     }
 }

@@ -6,7 +6,7 @@ namespace Conference.Models
 {
     public partial class EventHub : Singleton<EventHub>, IDisposable
     {
-        private async void ApplyChanges(int pageIndex)
+        public async void ApplyChanges(int pageIndex)
         {
             var runner = new PreloadRunner { pageIndex = pageIndex };
             await Task.Run(runner.RunPreload);
