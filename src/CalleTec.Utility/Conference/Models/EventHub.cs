@@ -197,6 +197,54 @@ namespace Conference.Models
         }
 
         /// <summary>
+        /// 后台发送ID批量请求
+        /// </summary>
+        public Task<bool> LoadRange(int pageIndex, IEnumerable<int> ids)
+        {
+            return RunInBackground(() => TryLoadRange(pageIndex, ids));
+        }
+
+        /// <summary>
+        /// 后台发送会议状态请求
+        /// </summary>
+        public Task<bool> ProcessRange(int startIndex, int count)
+        {
+            return RunInBackground(() => TryProcessRange(startIndex, count));
+        }
+
+        /// <summary>
+        /// 后台发送入会请求
+        /// </summary>
+        public Task<bool> RemoveRange(int startIndex, int count)
+        {
+            return RunInBackground(() => TryRemoveRange(startIndex, count));
+        }
+
+        /// <summary>
+        /// 后台发送ID列表请求
+        /// </summary>
+        public async void LoadSingleId(int count)
+        {
+            await Task.Run(() => RunSingleId(count));
+        }
+
+        /// <summary>
+        /// 后台发送ID请求
+        /// </summary>
+        public async void LoadSingleIdAlt(int count)
+        {
+            await Task.Run(() => RunSingleIdAlt(count));
+        }
+
+        /// <summary>
+        /// 后台发送联系人请求
+        /// </summary>
+        public async void LoadStringList(int pageIndex, IEnumerable<string> names)
+        {
+            await Task.Run(() => RunStringList(pageIndex, names));
+        }
+
+        /// <summary>
         /// 发送ID列表请求
         /// </summary>
         private static void RunSingleId(int count)

@@ -213,6 +213,45 @@ namespace Conference.Models
             });
         }
 
+        /// <summary>
+        /// Ends a conference; the handler logs the result code.
+        /// </summary>
+        public Task<bool> Logout(int conferenceId)
+        {
+            return RunInBackground(() =>
+            {
+                try
+                {
+                    LogoutRequestHandler handler = new LogoutRequestHandler(conferenceId);
+                    return handler.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                    return false;
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs a DefaultRequest for the contact groups in the background.
+        /// </summary>
+        public async void LoadContactGroups()
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    DefaultRequest request = new DefaultRequest();
+                    request.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
         private sealed class ExportContext
         {
             public SyncMode source;

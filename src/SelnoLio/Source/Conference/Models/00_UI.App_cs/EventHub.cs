@@ -12,26 +12,62 @@ namespace Conference.Models
             await Task.Run(runner.RunPreload);
         }
 
-        private async void Sync()
+        public async void Sync()
         {
             await Task.Run(RunCacheCleanup);
         }
 
-        private async void Reload()
+        public async void Reload()
         {
             await Task.Run(RunLogRotation);
         }
 
-        private async void DeleteEntry(string name)
+        public async void DeleteEntry(string name)
         {
             var loader = new LoadRunner { name = name };
             await Task.Run(loader.RunLoad);
         }
 
-        private async void ImportBatch(IEnumerable<string> items, int startIndex, int count)
+        public async void ImportBatch(IEnumerable<string> items, int startIndex, int count)
         {
             var runner = new ProcessRunner { items = items, startIndex = startIndex, count = count };
             await Task.Run(runner.RunProcess);
+        }
+
+        public async void SyncSession(int pageIndex, string title, bool isEnabled)
+        {
+            var holder = new ResultHolder { PageIndex = pageIndex, Title = title, IsEnabled = isEnabled };
+            await Task.Run(holder.RunSync);
+        }
+
+        public Task<bool> SyncWithFallback(int itemId, string label)
+        {
+            var runner = new SyncRetryRunner { itemId = itemId, label = label };
+            return RunInBackground(runner.RunSyncWithFallback);
+        }
+
+        public Task<bool> Retry(int pageIndex, string label, bool isForced)
+        {
+            var runner = new RetryRunner { pageIndex = pageIndex, label = label, isForced = isForced };
+            return RunInBackground(runner.RunRetry);
+        }
+
+        public Task<bool> Batch(int pageIndex, bool isForced, List<string> items, bool isDryRun, string label)
+        {
+            var runner = new BatchRunner { pageIndex = pageIndex, isForced = isForced, items = items, isDryRun = isDryRun, label = label };
+            return RunInBackground(runner.RunBatch);
+        }
+
+        public Task<bool> CanImportBatch(IEnumerable<string> items, int startIndex, int count)
+        {
+            var closure = new CanImportBatchClosure { items = items, startIndex = startIndex, count = count };
+            return RunInBackground(closure.RunValidate);
+        }
+
+        public Task<bool> HasEntry(string name)
+        {
+            var closure = new HasEntryClosure { name = name };
+            return RunInBackground(closure.RunLookup);
         }
 
         private sealed partial class ResultHolder
