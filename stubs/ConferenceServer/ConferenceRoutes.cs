@@ -101,6 +101,154 @@ namespace ConferenceServer
                         .Select(codec => new { codecNo = (int)codec["codecNo"], codecName = (string)codec["codecName"], englishCodecName = (string)codec["englishCodecName"] }),
                 });
             });
+
+            // Both name the room; room info then shows the name as the title.
+            api.MapPost("/rooms/{id:int}/name/{name}", (int id, string name) => Rename(store, id, name));
+            api.MapPut("/conferences/{no:int}/roomName/{name}", (int no, string name) => Rename(store, no, name));
+
+            api.MapPut("/rooms/{id:int}/settings", (int id, JsonObject body) =>
+            {
+                Conference conference = store.FindConference(id);
+                string setting = (string)body["setting"];
+                if (conference == null || !store.SeedList("roomSettings").Any(known => (string)known == setting))
+                    return Reply.Fail(412, "CNFR412", "no room " + id + " or no setting " + setting);
+                bool enabled = (bool)body["enabled"];
+                lock (conference)
+                    conference.Settings[setting] = enabled;
+                return Reply.Ok(null, setting + (enabled ? " on" : " off") + " in room " + id);
+            });
+
+            api.MapPost("/conferences/{no:int}/participants", (int no, JsonObject body) =>
+            {
+                Conference conference = store.FindConference(no);
+                if (conference == null)
+                    return NotFound(no);
+                lock (conference)
+                {
+                    List<string> invited = body["participants"].AsArray().Select(p => (string)p).Where(p => !conference.Participants.Contains(p)).Distinct().ToList();
+                    conference.Participants.AddRange(invited);
+                    return Reply.Ok(null, "invited " + string.Join(", ", invited));
+                }
+            });
+
+            api.MapGet("/conferences/{no:int}/participants/{userNo:int}/status", (int no, int userNo) =>
+                Participant(store, no, userNo, (conference, userId) => conference.Joined.Contains(userId) ? "JOINED" : "INVITED"));
+
+            api.MapPost("/conferences/{no:int}/participants/{userNo:int}/join", (int no, int userNo) =>
+                Participant(store, no, userNo, (conference, userId) =>
+                {
+                    if (!conference.Joined.Contains(userId))
+                        conference.Joined.Add(userId);
+                    return "JOINED";
+                }));
+
+            // Everyone in the conference when sendToAll is set, else the emails sent.
+            api.MapPost("/conferences/{no:int}/alarm", (int no, JsonObject body) =>
+            {
+                Conference conference = store.FindConference(no);
+                if (conference == null)
+                    return NotFound(no);
+                lock (conference)
+                {
+                    List<string> notified = (bool)body["sendToAll"] ? conference.Participants.ToList()
+                        : body["participantEmails"]?.AsArray().Select(e => (string)e).ToList() ?? new List<string>();
+                    conference.Notified.AddRange(notified);
+                    return Reply.Ok(null, body["alarmReason"] + ": " + string.Join(", ", notified));
+                }
+            });
+
+            // The members sent become the approvers with their roles; a new request reopens the approval.
+            api.MapPost("/conferences/{no:int}/approval/request", (int no, JsonObject body) =>
+            {
+                Conference conference = store.FindConference(no);
+                if (conference == null)
+                    return NotFound(no);
+                lock (conference)
+                {
+                    foreach (JsonNode member in body["approval"]?["approvalSelvinixMembers"]?.AsArray() ?? new JsonArray())
+                        conference.Approvers[(string)member["selvinixMemberEmail"]] = (int)member["approvalRole"];
+                    conference.Answered.Clear();
+                    conference.ApprovalState = "REQUESTED";
+                    return Reply.Ok(null, "approval of " + no + " asked of " + string.Join(", ", conference.Approvers.Select(a => a.Key + " (role " + a.Value + ")")));
+                }
+            });
+
+            // Each approver answers once: a refusal rejects, the last acceptance approves.
+            api.MapPost("/conferences/{no:int}/approval/response", (int no, JsonObject body, HttpContext context) =>
+            {
+                Conference conference = store.FindConference(no);
+                if (conference == null)
+                    return NotFound(no);
+                string userId = (string)context.Items["userId"];
+                lock (conference)
+                {
+                    if (!conference.Approvers.ContainsKey(userId) || conference.Answered.Contains(userId))
+                        return Reply.Fail(400, "RES400", userId + " has no open approval of " + no);
+                    conference.Answered.Add(userId);
+                    if (!(bool)body["accept"])
+                        conference.ApprovalState = "REJECTED";
+                    else if (conference.ApprovalState == "REQUESTED" && conference.Answered.Count == conference.Approvers.Count)
+                        conference.ApprovalState = "APPROVED";
+                    return Reply.Ok(null, conference.ApprovalState);
+                }
+            });
+
+            api.MapPut("/conferences/{no:int}", (int no) =>
+            {
+                Conference conference = store.FindConference(no);
+                if (conference == null || conference.Ended)
+                    return Reply.Fail(412, "CNFR412", "conference " + no + " is not open");
+                conference.Ended = true;
+                return Reply.Ok(null, "conference " + no + " ended");
+            });
+
+            // A customer sent whose area is forbidden answers 403 FORBIDDEN with that area.
+            api.MapPost("/customers/{no:int}/area-check", (int no, JsonObject body) =>
+            {
+                List<int> customerNos = body["customerNos"].AsArray().Select(c => (int)c).ToList();
+                JsonNode forbidden = store.SeedList("customers").FirstOrDefault(c => customerNos.Contains((int)c["customerNo"])
+                    && store.SeedList("forbiddenAreas").Any(area => (string)area == (string)c["areaCode"]));
+                if (forbidden == null)
+                    return Reply.Ok(null, "no customer of " + no + " in a forbidden area");
+                return Results.Json(new
+                {
+                    statusCode = 403,
+                    resultCode = "FORBIDDEN",
+                    message = "customer " + forbidden["customerNo"] + " is in a forbidden area",
+                    data = new { forbiddenType = "CUSTOMER_NO", areaCode = (string)forbidden["areaCode"] },
+                }, statusCode: 403);
+            });
+        }
+
+        private static IResult NotFound(int no)
+        {
+            return Reply.Fail(404, "CNFR404", "no conference " + no);
+        }
+
+        private static IResult Rename(Store store, int no, string name)
+        {
+            Conference conference = store.FindConference(no);
+            if (conference == null)
+                return NotFound(no);
+            conference.Title = name;
+            return Reply.Ok(null, "room " + no + " is " + name);
+        }
+
+        /// <summary>
+        /// Acts on a seed user invited to the conference (or its host); anyone else answers 403.
+        /// </summary>
+        private static IResult Participant(Store store, int no, int userNo, Func<Conference, string, string> act)
+        {
+            Conference conference = store.FindConference(no);
+            if (conference == null)
+                return NotFound(no);
+            string userId = (string)store.User(u => (int)u["userNo"] == userNo)?["userId"];
+            lock (conference)
+            {
+                if (userId == null || (!conference.Participants.Contains(userId) && conference.HostUserId != userId))
+                    return Reply.Fail(403, "PTCP403", "user " + userNo + " is not in conference " + no);
+                return Reply.Ok(act(conference, userId));
+            }
         }
 
         private static bool TryRange(IQueryCollection query, out DateTime from, out DateTime to)

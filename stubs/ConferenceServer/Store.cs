@@ -16,6 +16,12 @@ namespace ConferenceServer
         public string Password;
         public int MaxParticipants;
         public bool Ended;
+        public readonly Dictionary<string, bool> Settings = new Dictionary<string, bool>();
+        public readonly List<string> Joined = new List<string>();
+        public readonly List<string> Notified = new List<string>();
+        public readonly Dictionary<string, int> Approvers = new Dictionary<string, int>();
+        public readonly List<string> Answered = new List<string>();
+        public string ApprovalState;
     }
 
     public class Store

@@ -220,5 +220,134 @@ namespace CalleTec.Tests
             Assert.Equal(HttpStatusCode.NotFound, missing[0]);
             Assert.Contains("cnfr404", (string)missing[1]);
         }
+
+        private static async Task<string> RoomTitle(int room)
+        {
+            object[] args = await StandIn.Raised(nameof(EventHub.RoomInfoReceived), () => StandIn.Hub.ApplyChanges(room));
+            return ((ConferenceInfoResponse)args[0]).ConferenceInfo.title;
+        }
+
+        [Fact]
+        public async Task ValidateJobAndSyncWithFallbackNameTheRoom()
+        {
+            int room = await Created(new DateTime(2028, 3, 1, 9, 0, 0), StandIn.UserId);
+
+            StandIn.Hub.ValidateJob(room, "Board");
+            for (int tries = 0; tries < 50 && await RoomTitle(room) != "Board"; tries++)
+                await Task.Delay(100);
+            Assert.Equal("Board", await RoomTitle(room));
+
+            Assert.True(await StandIn.Hub.SyncWithFallback(room, "Review"));
+            Assert.Equal("Review", await RoomTitle(room));
+            Assert.False(await StandIn.Hub.SyncWithFallback(room + 1000, "Review"));
+        }
+
+        [Fact]
+        public async Task RetryStoresARoomSettingAndAnUnknownSettingReachesRoomSettingResult()
+        {
+            int room = await Created(new DateTime(2028, 3, 2, 9, 0, 0), StandIn.UserId);
+            Task<bool> sent = null;
+
+            await StandIn.Raised(nameof(EventHub.RoomSettingSucceeded), () => sent = StandIn.Hub.Retry(room, "recording", true));
+            Assert.True(await sent);
+            Assert.Equal("{\"enabled\":true,\"setting\":\"recording\"}", StandIn.LastBody);
+
+            object[] failed = await StandIn.Raised(nameof(EventHub.RoomSettingResult), () => StandIn.Hub.Retry(room, "karaoke", true));
+            Assert.Equal("CNFR412", ((ResultResponse)failed[0]).resultCode);
+        }
+
+        [Fact]
+        public async Task LoadStringListInvitesAndAnUnknownConferenceReachesContactsReceived()
+        {
+            int room = await Created(new DateTime(2028, 3, 3, 9, 0, 0), StandIn.UserId);
+
+            object[] args = await StandIn.Raised(nameof(EventHub.ContactsReceived), () => StandIn.Hub.LoadStringList(room, new[] { Guest, StandIn.UserId }));
+            Assert.Equal("RES200", ((ContactResponse)args[0]).resultCode);
+            Assert.Equal("invited " + Guest, ((ContactResponse)args[0]).message);
+
+            object[] missing = await StandIn.Raised(nameof(EventHub.ContactsReceived), () => StandIn.Hub.LoadStringList(room + 1000, new[] { Guest }));
+            Assert.Equal("cnfr404", ((ContactResponse)missing[0]).resultCode);
+        }
+
+        [Fact]
+        public async Task JoiningChangesTheStatusProcessRangeReports()
+        {
+            int room = await Created(new DateTime(2028, 3, 4, 9, 0, 0), StandIn.UserId, Guest);
+
+            object[] before = await StandIn.Raised(nameof(EventHub.ConferenceStatusReceived), () => StandIn.Hub.ProcessRange(room, 2));
+            Assert.Equal("INVITED", ((ConferenceStatusResponse)before[0]).data);
+            object[] joined = await StandIn.Raised(nameof(EventHub.ConferenceJoinReceived), () => StandIn.Hub.RemoveRange(room, 2));
+            Assert.Equal("JOINED", ((ConferenceJoinResponse)joined[0]).data);
+            object[] after = await StandIn.Raised(nameof(EventHub.ConferenceStatusReceived), () => StandIn.Hub.ProcessRange(room, 2));
+            Assert.Equal("JOINED", ((ConferenceStatusResponse)after[0]).data);
+            Assert.False(await StandIn.Hub.RemoveRange(room, 3));
+        }
+
+        [Fact]
+        public async Task BatchNotifiesTheEmailsSentOrEveryParticipant()
+        {
+            int room = await Created(new DateTime(2028, 3, 5, 9, 0, 0), StandIn.UserId, Guest, Room);
+
+            object[] some = await StandIn.Raised(nameof(EventHub.AlarmConferenceReceived), () => StandIn.Hub.Batch(room, true, new List<string> { Guest }, false, "moved"));
+            Assert.Equal("moved: " + Guest, ((AlarmConferenceResponse)some[0]).message);
+            object[] all = await StandIn.Raised(nameof(EventHub.AlarmConferenceReceived), () => StandIn.Hub.Batch(room, true, new List<string>(), true, "starting"));
+            Assert.Equal("starting: " + string.Join(", ", StandIn.UserId, Guest, Room), ((AlarmConferenceResponse)all[0]).message);
+        }
+
+        [Fact]
+        public async Task ImportBatchWithMembersReachesSortedPageLoadedAndWithoutThemPageLoaded()
+        {
+            int room = await Created(new DateTime(2028, 3, 6, 9, 0, 0), StandIn.UserId, Guest);
+            List<KeyValuePair<string, int>> approvers = new List<KeyValuePair<string, int>> { new KeyValuePair<string, int>(Guest, 2) };
+
+            object[] sorted = await StandIn.Raised(nameof(EventHub.SortedPageLoaded), () => StandIn.Hub.ImportBatch(room, new List<string> { StandIn.UserId }, approvers, "please"));
+            Assert.Equal("approval of " + room + " asked of " + Guest + " (role 2)", ((PageLoadResponse)sorted[0]).message);
+            JsonElement sent = JsonDocument.Parse(StandIn.LastBody).RootElement;
+            Assert.Equal("please", sent.GetProperty("approval").GetProperty("approvalOpinion").GetString());
+            Assert.False(sent.GetProperty("sendToAll").GetBoolean());
+
+            object[] plain = await StandIn.Raised(nameof(EventHub.PageLoaded), () => StandIn.Hub.ImportBatch(room, new List<string> { StandIn.UserId }, null, null));
+            Assert.Equal("RES200", ((PageLoadResponse)plain[0]).resultCode);
+        }
+
+        [Fact]
+        public async Task SyncSessionAnswersTheApprovalOnceAndASecondAnswerReachesSessionResult()
+        {
+            int room = await Created(new DateTime(2028, 3, 7, 9, 0, 0), Guest);
+            await StandIn.Raised(nameof(EventHub.SortedPageLoaded), () => StandIn.Hub.ImportBatch(room, null, new List<KeyValuePair<string, int>> { new KeyValuePair<string, int>(StandIn.UserId, 1) }, null));
+
+            object[] answered = await StandIn.Raised(nameof(EventHub.SessionReceived), () => StandIn.Hub.SyncSession(room, "fine", true));
+            Assert.Equal("APPROVED", ((SessionResponse)answered[0]).message);
+
+            object[] again = await StandIn.Raised(nameof(EventHub.SessionResult), () => StandIn.Hub.SyncSession(room, "fine", false));
+            Assert.Equal("RES400", again[0]);
+        }
+
+        [Fact]
+        public async Task LogoutEndsTheConferenceAndAnUnknownOneReachesCompleted2()
+        {
+            DateTime start = new DateTime(2028, 3, 8, 9, 0, 0);
+            int room = await Created(start, StandIn.UserId);
+
+            Assert.True(await StandIn.Hub.Logout(room));
+            object[] args = await StandIn.Raised(nameof(EventHub.ConferenceListReceived), () => StandIn.Hub.LoadList(new List<int> { room }, start, start));
+            Assert.False(((DataListResponse)args[0]).dataList.codecDataList.Single().available);
+
+            await StandIn.Raised(nameof(EventHub.Completed2), () => StandIn.Hub.Logout(room + 1000));
+        }
+
+        [Fact]
+        public async Task LoadRangeChecksTheAreasAndAForbiddenOneReachesAreaCheckedWithItsCode()
+        {
+            await StandIn.SignedIn();
+            Task<bool> sent = null;
+
+            object[] allowed = await StandIn.Raised(nameof(EventHub.AreaChecked), () => sent = StandIn.Hub.LoadRange(7001, new[] { 7002 }));
+            Assert.True(await sent);
+            Assert.Equal(new object[] { false, new[] { 7002 }, false, string.Empty }, allowed);
+
+            object[] forbidden = await StandIn.Raised(nameof(EventHub.AreaChecked), () => StandIn.Hub.LoadRange(7001, new[] { 7002, 7003 }));
+            Assert.Equal(new object[] { true, new[] { 7002, 7003 }, true, "xx-embargo" }, forbidden);
+        }
     }
 }

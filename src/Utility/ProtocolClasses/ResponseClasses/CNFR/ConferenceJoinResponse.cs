@@ -2,7 +2,7 @@ using CalleTec.Utility.RestAPI;
 
 namespace Conference.Models
 {
-    public class ConferenceJoinResponse : StatusResponse
+    public class ConferenceJoinResponse : TextDataResponse
     {
     }
 }

@@ -2,7 +2,7 @@ using CalleTec.Utility.RestAPI;
 
 namespace Conference.Models
 {
-    public class ConferenceStatusResponse : StatusResponse
+    public class ConferenceStatusResponse : TextDataResponse
     {
     }
 }
