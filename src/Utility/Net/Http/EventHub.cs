@@ -252,6 +252,253 @@ namespace Conference.Models
             });
         }
 
+        /// <summary>
+        /// Runs a RangeQueryRequest for a page of the given conferences' Q&A in the background.
+        /// </summary>
+        public async void SearchQna(IEnumerable<string> conferenceNos, int page, int size)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    RangeQueryRequest request = new RangeQueryRequest(conferenceNos, page, size);
+                    request.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs a MessageRequest for a question with its answers in the background.
+        /// </summary>
+        public async void GetQnaDetail(string qnaId)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    MessageRequest request = new MessageRequest(qnaId);
+                    request.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs a PairStringHandler that searches the questions by date in the background.
+        /// </summary>
+        public async void SearchQnaByDate(string startDate, string endDate)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    PairStringHandler handler = new PairStringHandler(startDate, endDate);
+                    handler.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs a PairRequestHandler that assigns a question in the background.
+        /// </summary>
+        public async void AssignQna(string qnaId, string assigneeId)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    PairRequestHandler handler = new PairRequestHandler(qnaId, assigneeId);
+                    handler.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs a TripleJsonHandler that searches a question's answers by date in the background.
+        /// </summary>
+        public async void SearchQnaAnswersByDate(string qnaId, string startDate, string endDate)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    TripleJsonHandler handler = new TripleJsonHandler(qnaId, startDate, endDate);
+                    handler.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs an ItemJsonHandler that completes a question in the background.
+        /// </summary>
+        public async void CompleteQna(string qnaId)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    ItemJsonHandler handler = new ItemJsonHandler(qnaId);
+                    handler.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs a PairJsonHandler that sets a question's owner in the background.
+        /// </summary>
+        public async void SetQnaOwner(string qnaId, string ownerId)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    PairJsonHandler handler = new PairJsonHandler(qnaId, ownerId);
+                    handler.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs a PairPlainHandler that delegates a question in the background.
+        /// </summary>
+        public async void DelegateQna(string qnaId, string assigneeId)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    PairPlainHandler handler = new PairPlainHandler(qnaId, assigneeId);
+                    handler.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs a RecordJsonHandler that locks a question in the background.
+        /// </summary>
+        public async void LockQna(string qnaId)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    RecordJsonHandler handler = new RecordJsonHandler(qnaId);
+                    handler.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs a SingleEntryHandler that closes a question in the background.
+        /// </summary>
+        public async void CloseQna(string qnaId)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    SingleEntryHandler handler = new SingleEntryHandler(qnaId);
+                    handler.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs a SingleJsonHandler that cancels a question in the background.
+        /// </summary>
+        public async void CancelQna(string qnaId)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    SingleJsonHandler handler = new SingleJsonHandler(qnaId);
+                    handler.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs a CodedTextRequest that limits a member's questions in the background.
+        /// </summary>
+        public async void LimitQnaMember(int limit, string memberId)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    CodedTextRequest request = new CodedTextRequest(limit, memberId);
+                    request.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs a TextUpdateRequest that resets a member's question limit in the background.
+        /// </summary>
+        public async void ResetQnaMember(string memberId)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    TextUpdateRequest request = new TextUpdateRequest(memberId);
+                    request.Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
         private sealed class ExportContext
         {
             public SyncMode source;
