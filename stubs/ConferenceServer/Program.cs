@@ -43,6 +43,7 @@ namespace ConferenceServer
             RouteGroupBuilder api = app.MapGroup(ApiBase);
             ConferenceRoutes.Map(api, store);
             DirectoryRoutes.Map(api, store);
+            QnaRoutes.Map(api, store);
             return app;
         }
     }
