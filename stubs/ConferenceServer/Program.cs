@@ -42,6 +42,7 @@ namespace ConferenceServer
 
             RouteGroupBuilder api = app.MapGroup(ApiBase);
             ConferenceRoutes.Map(api, store);
+            SurveyRoutes.Map(api, store);
             return app;
         }
     }

@@ -292,5 +292,239 @@ namespace Conference.Models
                 AppLog.Error(ex.ToString());
             }
         }
+
+        /// <summary>
+        /// 后台发送创建问卷请求
+        /// </summary>
+        public async void CreateSurvey(string title, string description, string type, List<string> questions, List<string> questionTypes, List<List<string>> options)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    new BatchRequestHandler(title, description, type, questions, questionTypes, options).Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// 后台发送修改问卷请求
+        /// </summary>
+        public async void ModifySurvey(string surveyId, string title, string description, string type, List<string> questions, List<string> questionTypes, List<List<string>> options)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    new ListRequestHandler(surveyId, title, description, type, questions, questionTypes, options).Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// 后台发送删除问卷请求
+        /// </summary>
+        public async void DeleteSurvey(string surveyId)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    new SimpleRequestHandler(surveyId).Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// 后台发送开始问卷请求
+        /// </summary>
+        public async void StartSurvey(string surveyId, string flag)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    new ModeRequestHandler(surveyId, flag).Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// 后台发送结束问卷请求
+        /// </summary>
+        public async void FinishSurvey(string surveyId)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    new NamedRequestHandler(surveyId).Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// 后台发送重新开始问卷请求
+        /// </summary>
+        public async void RestartSurvey(string surveyId, string flag)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    new FlaggedRequestHandler(surveyId, flag).Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// 后台发送共享问卷结果请求
+        /// </summary>
+        public async void ShareSurvey(string surveyId, string flag)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    new OptionRequestHandler(surveyId, flag).Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// 后台发送结束共享请求
+        /// </summary>
+        public async void EndSurveyShare(string surveyId)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    new TokenRequestHandler(surveyId).Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// 后台发送提交答案请求
+        /// </summary>
+        public async void SubmitSurvey(string surveyId, List<string> answerTypes, List<string> answerValues)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    new PrimaryReader(surveyId, answerTypes, answerValues).Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// 后台发送暂存答案请求
+        /// </summary>
+        public async void SaveSurveyAnswers(string surveyId, List<string> answerKeys, List<string> answerValues)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    new SecondaryReader(surveyId, answerKeys, answerValues).Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// 后台发送问卷参与情况请求
+        /// </summary>
+        public async void GetSurveyAttendance(string surveyId)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    new TextQueryRequest(surveyId).Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// 后台发送问卷结果请求
+        /// </summary>
+        public async void GetSurveyResult(string surveyId)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    new TextLookupRequest(surveyId).Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// 后台发送问卷状态请求
+        /// </summary>
+        public async void GetSurveyStatus(string surveyId)
+        {
+            await Task.Run(() =>
+            {
+                try
+                {
+                    new TextSearchRequest(surveyId).Execute();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Error(ex.ToString());
+                }
+            });
+        }
     }
 }

@@ -172,7 +172,7 @@ namespace Conference.Models
                             }
                         }
                     }
-                    index += 2;
+                    index++;
                 }
                 this.Payload[StringTable.Get(4844)] = System.Linq.Enumerable.AsEnumerable<SelectedTempAnswer>(answers);
             }
