@@ -44,6 +44,7 @@ namespace ConferenceServer
             ConferenceRoutes.Map(api, store);
             DirectoryRoutes.Map(api, store);
             QnaRoutes.Map(api, store);
+            SurveyRoutes.Map(api, store);
             return app;
         }
     }
