@@ -91,7 +91,7 @@ namespace ConferenceServer
             {
                 Conference conference = store.FindConference(id);
                 if (conference == null)
-                    return Reply.Fail(404, "CNFR404", "no conference in room " + id);
+                    return NotFound(id);
                 return Reply.Ok(new
                 {
                     title = conference.Title,

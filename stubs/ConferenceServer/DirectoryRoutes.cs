@@ -23,16 +23,7 @@ namespace ConferenceServer
                         .Any(text => text.Contains(query["searchKeyword"], StringComparison.OrdinalIgnoreCase)));
                 if (query["orderBy"] == "name")
                     members = members.OrderBy(m => (string)m["basic"]["memberName"], StringComparer.Ordinal);
-                List<JsonNode> found = members.ToList();
-                int page = int.TryParse(query["page"], out int p) && p > 0 ? p : 1;
-                int size = int.TryParse(query["size"], out int s) && s > 0 ? s : Math.Max(found.Count, 1);
-                return Reply.Ok(new
-                {
-                    dataList = found.Skip((page - 1) * size).Take(size).Select(m => m.DeepClone()),
-                    total = found.Count,
-                    page,
-                    totalPage = (found.Count + size - 1) / size,
-                });
+                return Reply.Ok(Reply.Page(members.Select(m => m.DeepClone()).ToList(), query));
             });
 
             // visible=1 keeps the shown contacts, visible=0 the hidden ones.
@@ -52,8 +43,7 @@ namespace ConferenceServer
                 countries = Flag(request.Query, "importantCountryOnly", false)
                     ? countries.Where(c => (string)c["importantCountryYn"] == "Y").OrderBy(c => (int)c["importantCountryAlignNo"])
                     : countries.OrderBy(c => (string)c["englishCountryName"], StringComparer.Ordinal);
-                List<JsonNode> found = countries.Select(c => c.DeepClone()).ToList();
-                return Reply.Ok(new { dataList = found, page = 1, total = found.Count, totalPage = 1 });
+                return Reply.Ok(Reply.Page(countries.Select(c => c.DeepClone()).ToList(), QueryCollection.Empty));
             });
 
             api.MapGet("/notices", () =>

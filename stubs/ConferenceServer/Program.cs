@@ -63,5 +63,15 @@ namespace ConferenceServer
         {
             return Results.Json(new { statusCode = status, resultCode, message }, statusCode: status);
         }
+
+        /// <summary>
+        /// The page of found that the query's page and size ask for (all of it without them), with its counts.
+        /// </summary>
+        public static object Page<T>(List<T> found, IQueryCollection query)
+        {
+            int page = int.TryParse(query["page"], out int p) && p > 0 ? p : 1;
+            int size = int.TryParse(query["size"], out int s) && s > 0 ? s : Math.Max(found.Count, 1);
+            return new { dataList = found.Skip((page - 1) * size).Take(size).ToList(), total = found.Count, page, totalPage = (found.Count + size - 1) / size };
+        }
     }
 }

@@ -33,10 +33,8 @@ namespace ConferenceServer
             api.MapGet("/qnas", (HttpRequest request) =>
             {
                 string[] conferences = ((string)request.Query["cnfrNo"] ?? string.Empty).Split(',', StringSplitOptions.RemoveEmptyEntries);
-                int page = int.TryParse(request.Query["page"], out int p) && p > 0 ? p : 1;
-                int size = int.TryParse(request.Query["size"], out int s) && s > 0 ? s : 10;
                 lock (questions)
-                    return Reply.Ok(Page(questions.Where(q => conferences.Length == 0 || conferences.Contains((string)q["cnfrNo"])), page, size));
+                    return Reply.Ok(Page(questions.Where(q => conferences.Length == 0 || conferences.Contains((string)q["cnfrNo"])), request.Query));
             });
 
             api.MapGet("/qnas/{id}", (string id) => OnQuestion(id, q => Reply.Ok(View(q, a => true))));
@@ -46,7 +44,7 @@ namespace ConferenceServer
                 if (!TryDates(body, out DateTime from, out DateTime to))
                     return Reply.Fail(400, "RES400", "startDate and endDate must be dates");
                 lock (questions)
-                    return Reply.Ok(Page(questions.Where(q => Within((string)q["qustModDt"], from, to)), 1, int.MaxValue));
+                    return Reply.Ok(Page(questions.Where(q => Within((string)q["qustModDt"], from, to)), QueryCollection.Empty));
             });
 
             api.MapPost("/qnas/{id}/answers/search", (string id, JsonObject body) =>
@@ -61,7 +59,7 @@ namespace ConferenceServer
                 q["rspndMid"] = (string)body["assigneeId"];
                 q["rspndFnm"] = NameOf((string)body["assigneeId"]);
                 q["qustStatsCd"] = "ASSIGNED";
-                return Reply.Ok(Page(new[] { q }, 1, 1));
+                return Reply.Ok(Page(new[] { q }, QueryCollection.Empty));
             }));
 
             api.MapPut("/qnas/{id}/delegate", (string id, JsonObject body) => OnQuestion(id, q =>
@@ -150,16 +148,9 @@ namespace ConferenceServer
             return view;
         }
 
-        private static object Page(IEnumerable<JsonObject> questions, int page, int size)
+        private static object Page(IEnumerable<JsonObject> questions, IQueryCollection query)
         {
-            List<JsonObject> all = questions.OrderBy(q => (string)q["qnaId"]).ToList();
-            return new
-            {
-                dataList = all.Skip((page - 1) * size).Take(size).Select(q => View(q, a => true)).ToList(),
-                page,
-                total = all.Count,
-                totalPage = (int)Math.Ceiling(all.Count / (double)size),
-            };
+            return Reply.Page(questions.OrderBy(q => (string)q["qnaId"]).Select(q => View(q, a => true)).ToList(), query);
         }
 
         private static bool TryDates(JsonObject body, out DateTime from, out DateTime to)

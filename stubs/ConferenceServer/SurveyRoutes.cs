@@ -168,16 +168,7 @@ namespace ConferenceServer
         {
             lock (surveys)
             {
-                List<Survey> found = surveys.Where(match).ToList();
-                int page = int.TryParse(request.Query["page"], out int p) && p > 0 ? p : 1;
-                int size = int.TryParse(request.Query["size"], out int z) && z > 0 ? z : Math.Max(1, found.Count);
-                return Reply.Ok(new
-                {
-                    dataList = found.Skip((page - 1) * size).Take(size).Select(s => View(s, user)).ToList(),
-                    page,
-                    total = found.Count,
-                    totalPage = (found.Count + size - 1) / size,
-                });
+                return Reply.Ok(Reply.Page(surveys.Where(match).Select(s => View(s, user)).ToList(), request.Query));
             }
         }
 

@@ -177,17 +177,6 @@ namespace CalleTec.Tests
         }
 
         [Fact]
-        public async Task SubmitSurveyKeepsTheSignedInUsersAnswers()
-        {
-            string id = await Created("답할 설문", start: true);
-
-            SurveySubmitInfo info = await Submitted(id, "2");
-
-            Assert.Equal((StandIn.UserId, "SUBMIT"), (info.rspndMid, info.srvyRsltShrStatsCd));
-            Assert.Equal(new[] { "1:2" }, info.SubmitList.Select(a => a.qustCn + ":" + a.exampleNo));
-        }
-
-        [Fact]
         public async Task SaveSurveyAnswersKeepsThemForLaterWithoutCountingThem()
         {
             string id = await Created("나중에 답할 설문", start: true);
@@ -301,6 +290,7 @@ namespace CalleTec.Tests
             SurveySubmitInfo submitted = await Submitted(id, "2", "1$$3", "자유 답변");
             object[] saved = await StandIn.Raised(nameof(EventHub.Started), () => Hub.SaveSurveyAnswers(id, new List<string> { "E$1", "M$2", "O$3" }, new List<string> { "1", "2$3", "나중에" }));
 
+            Assert.Equal((StandIn.UserId, "SUBMIT"), (submitted.rspndMid, submitted.srvyRsltShrStatsCd));
             Assert.Equal(new[] { "1:2:", "2:1:", "2:3:", "3:3:자유 답변" }, submitted.SubmitList.Select(a => a.qustCn + ":" + a.exampleNo + ":" + a.rspsCn));
             Assert.Equal(new[] { "1:1:", "2:2:", "2:3:", "3:1:나중에" }, ((SurveyTempSaveResponse)saved[0]).surveyTempSaveInfo.TempSaveList.Select(a => a.qustCn + ":" + a.anmsYn + ":" + a.rspsCn));
         }
