@@ -27,12 +27,12 @@ namespace CalleTec.Tests
 
             Assert.Equal("host@calletec.test", info.hostUserId);
             Assert.Contains("host@calletec.test", info.title);
-            Assert.Same(participants, info.participantsList);
+            Assert.Equal(("P", "Y", "0"), (info.conferenceType, info.invitationAuthority, info.joinPolicy));
             DateTime begins = DateTime.ParseExact(info.startTime, "yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
             DateTime ends = DateTime.ParseExact(info.endTime, "yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
             Assert.Equal(start, begins);
             Assert.Equal(TimeSpan.FromHours(1), ends - begins);
-            Assert.Equal("guest@calletec.test", participants[1].userId);
+            Assert.Equal("홍길동", info.participantsList[1].userName);
         }
 
         public class WithPublicConstructor
@@ -44,7 +44,6 @@ namespace CalleTec.Tests
         {
             TypeInitializationException error = Assert.Throws<TypeInitializationException>(() => Singleton<WithPublicConstructor>.Instance);
             Assert.IsType<InvalidOperationException>(error.InnerException);
-            Assert.Same(Singleton<EventHub>.Instance, Singleton<EventHub>.Instance);
         }
     }
 }

@@ -8,7 +8,7 @@ namespace Conference.Models
         {
             { 1, "Regular meeting agenda" },
             { 46, "N" },
-            { 49, "1" },
+            { 49, "P" },
             { 52, "Y" },
             { 55, "N" },
             { 58, "yyyy-MM-dd HH:mm:ss.fff" },
