@@ -63,7 +63,7 @@ namespace ConferenceServer
             api.MapPost("/surveys/{id}/finish", (string id, HttpContext context) =>
                 Move(context, id, s => s.State == Start, s => (s.State, s.Ended) = (Finish, Now())));
             api.MapGet("/surveys/{id}/restart", (string id, HttpContext context) =>
-                Move(context, id, s => s.State == Finish, s => (s.State, s.Ended) = (Start, null)));
+                Move(context, id, s => s.State == Finish, s => (s.State, s.Ended, s.Anonymous) = (Start, null, (string)context.Request.Query["anmsYn"] ?? s.Anonymous)));
             api.MapPost("/surveys/{id}/share/start", (string id, JsonObject body, HttpContext context) =>
                 Move(context, id, s => s.State == Finish && s.Shared == "NONE", s => (s.Shared, s.Anonymous) = ("SHARE", (string)body["anmsYn"] ?? s.Anonymous)));
             api.MapGet("/surveys/{id}/share/end", (string id, HttpContext context) =>

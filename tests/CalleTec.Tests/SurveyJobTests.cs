@@ -154,12 +154,12 @@ namespace CalleTec.Tests
             string id = await Created("다시 할 설문", start: true);
             await Finished(id);
 
-            object[] args = await StandIn.Raised(nameof(EventHub.Loaded2), () => Hub.RestartSurvey(id, "N"));
+            object[] args = await StandIn.Raised(nameof(EventHub.Loaded2), () => Hub.RestartSurvey(id, "Y"));
 
             SurveyRestartInfo info = ((SurveyRestartResponse)args[0]).surveyRestartInfo;
             Assert.Equal((id, null), (info.SurveyId, info.srvyEndDt));
-            object[] status = await StandIn.Raised(nameof(EventHub.SurveyStatusReceived), () => Hub.GetSurveyStatus(id));
-            Assert.Equal("START", ((SurveyStatusResponse)status[0]).surveyStatusInfo.srvyStatsCd);
+            object[] detail = await StandIn.Raised(nameof(EventHub.SurveyDetailReceived), () => Hub.HasEntry(id));
+            Assert.Equal(("START", "Y"), (((SurveyDetailResponse)detail[0]).surveyDetailInfo.srvyStatsCd, ((SurveyDetailResponse)detail[0]).surveyDetailInfo.anmsYn));
         }
 
         [Fact]

@@ -14,7 +14,7 @@ namespace Conference.Models
             this.Kind = HttpMethod.GET;
             this.BasePath = StringTable.Get(990);
             this.TrailingPath = StringTable.Get(990);
-            this.Payload.Add(StringTable.Get(4515), flag);
+            this.QueryParameters.Add(StringTable.Get(4515), flag);
             this.ResourcePath = string.Format(System.Globalization.CultureInfo.CurrentCulture, StringTable.Get(4530), conferenceNo);
         }
     }
