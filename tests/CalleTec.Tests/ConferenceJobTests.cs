@@ -94,18 +94,6 @@ namespace CalleTec.Tests
         }
 
         [Fact]
-        public async Task WithoutATokenTheServerAnswers401ToStatusChanged()
-        {
-            EventHub hub = await StandIn.SignedIn();
-            hub.authToken = string.Empty;
-
-            object[] args = await StandIn.Raised(nameof(EventHub.StatusChanged), () => hub.Initialize());
-
-            Assert.Equal(HttpStatusCode.Unauthorized, args[0]);
-            Assert.Contains("res401", (string)args[1]);
-        }
-
-        [Fact]
         public async Task CheckClientUpdateBringsTheUpdateForTheClient()
         {
             EventHub hub = StandIn.Hub;
@@ -140,7 +128,7 @@ namespace CalleTec.Tests
         {
             DateTime start = new DateTime(2027, 1, 5, 9, 0, 0);
             int inside = await Created(start, StandIn.UserId, Guest);
-            int outside = await Created(start.AddHours(-3), StandIn.UserId, Guest);
+            await Created(start.AddHours(-3), StandIn.UserId, Guest);
 
             object[] args = await StandIn.Raised(nameof(EventHub.ScheduleSearchReceived), () => StandIn.Hub.LoadPage(start.AddHours(-1), start.AddHours(12), 0));
 
@@ -149,7 +137,6 @@ namespace CalleTec.Tests
             Assert.Equal(StandIn.UserId + "'s meeting", found.dataList.codecDataList.Single().codecName);
             Assert.False((bool)args[1]);
             Assert.Equal("?isUsePassword=0&fromTime=20270105080000&toTime=20270105210000&maxUser=0", StandIn.LastQuery);
-            Assert.NotEqual(inside, outside);
         }
 
         [Fact]

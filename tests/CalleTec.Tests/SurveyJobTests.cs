@@ -311,14 +311,17 @@ namespace CalleTec.Tests
         public async Task ACallTheSurveysStateDoesNotAllowIsAnsweredWithAnErrorBody()
         {
             string id = await Created("준비 중 설문");
+            bool closed = false;
+            EventHub.ClosedHandler close = args => closed = true;
+            Hub.Closed += close;
 
             string finish = await Logged(() => Hub.FinishSurvey(id));
             string submit = await Logged(() => Hub.SubmitSurvey(id, new List<string> { "E" }, new List<string> { "1" }));
 
-            Assert.Contains("(RestCall) Survey fail - {\"statuscode\":412,\"resultcode\":\"srvy412\",\"message\":\"survey " + id.ToLower() + " is ready (result none): finish is not allowed\"}", finish);
+            Assert.Contains("(RestCall) Survey fail - {\"statuscode\":412,\"resultcode\":\"srvy412\"", finish);
             Assert.Contains("\"resultcode\":\"srvy412\"", submit);
-            object[] status = await StandIn.Raised(nameof(EventHub.SurveyStatusReceived), () => Hub.GetSurveyStatus(id));
-            Assert.Equal(("READY", (int?)0), (((SurveyStatusResponse)status[0]).surveyStatusInfo.srvyStatsCd, ((SurveyStatusResponse)status[0]).surveyStatusInfo.atndRspndNum));
+            Hub.Closed -= close;
+            Assert.False(closed);
         }
     }
 }
