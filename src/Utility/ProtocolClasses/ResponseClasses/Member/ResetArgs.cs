@@ -1,11 +1,8 @@
-using System.Runtime.Serialization;
 using CalleTec.Utility.RestAPI;
 
 namespace Conference.Models
 {
-    public class ResetArgs : StatusResponse
+    public class ResetArgs : TextDataResponse
     {
-        [DataMember(Name = "data")]
-        public string data = null;
     }
 }
