@@ -241,6 +241,10 @@ namespace CalleTec.Tests
 
             object[] failed = await StandIn.Raised(nameof(EventHub.RoomSettingResult), () => StandIn.Hub.Retry(room, "karaoke", true));
             Assert.Equal("CNFR412", ((ResultResponse)failed[0]).resultCode);
+
+            StandIn.NextAnswer = (503, string.Empty);
+            failed = await StandIn.Raised(nameof(EventHub.RoomSettingResult), () => StandIn.Hub.Retry(room, "recording", true));
+            Assert.Equal(string.Empty, ((ResultResponse)failed[0]).resultCode);
         }
 
         [Fact]
@@ -308,6 +312,10 @@ namespace CalleTec.Tests
 
             object[] again = await StandIn.Raised(nameof(EventHub.SessionResult), () => StandIn.Hub.SyncSession(room, "fine", false));
             Assert.Equal("RES400", again[0]);
+
+            StandIn.NextAnswer = (500, string.Empty);
+            again = await StandIn.Raised(nameof(EventHub.SessionResult), () => StandIn.Hub.SyncSession(room, "fine", false));
+            Assert.Equal(string.Empty, again[0]);
         }
 
         [Fact]
@@ -335,6 +343,10 @@ namespace CalleTec.Tests
 
             object[] forbidden = await StandIn.Raised(nameof(EventHub.AreaChecked), () => StandIn.Hub.LoadRange(7001, new[] { 7002, 7003 }));
             Assert.Equal(new object[] { true, new[] { 7002, 7003 }, true, "xx-embargo" }, forbidden);
+
+            StandIn.NextAnswer = (503, "<html>Service Unavailable</html>");
+            object[] unavailable = await StandIn.Raised(nameof(EventHub.AreaChecked), () => StandIn.Hub.LoadRange(7001, new[] { 7002, 7003 }));
+            Assert.Equal(new object[] { true, new[] { 7002, 7003 }, false, string.Empty }, unavailable);
         }
     }
 }

@@ -101,6 +101,10 @@ namespace CalleTec.Tests
             Assert.Equal("RES404", error[0]);
             Assert.Equal("RES404", hub.ErrorCode);
             Assert.Equal("/api/v1.0/logs/common/pc-nobody", StandIn.LastPath);
+
+            StandIn.NextAnswer = (500, string.Empty);
+            error = await StandIn.Raised(nameof(EventHub.ErrorCodeChanged), () => hub.DeleteEntry("pc-jiyoung"));
+            Assert.Equal(string.Empty, error[0]);
         }
     }
 }

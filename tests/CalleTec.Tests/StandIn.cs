@@ -25,6 +25,11 @@ namespace CalleTec.Tests
         public static string LastBody;
         public static Dictionary<string, string> LastHeaders;
 
+        /// <summary>
+        /// When set, the next request is answered with this status and body in place of the stand-in's own answer.
+        /// </summary>
+        public static (int Status, string Body)? NextAnswer;
+
         public static EventHub Hub => Singleton<EventHub>.Instance;
 
         public static string Url => address.Value;
@@ -40,6 +45,13 @@ namespace CalleTec.Tests
                 LastPath = context.Request.Path;
                 LastQuery = context.Request.QueryString.Value;
                 LastHeaders = context.Request.Headers.ToDictionary(header => header.Key, header => (string)header.Value);
+                if (NextAnswer is (int status, string body))
+                {
+                    NextAnswer = null;
+                    context.Response.StatusCode = status;
+                    await context.Response.WriteAsync(body);
+                    return;
+                }
                 await next();
             });
             app.StartAsync().GetAwaiter().GetResult();

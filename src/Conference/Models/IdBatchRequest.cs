@@ -21,9 +21,11 @@ namespace Conference.Models
             AppLog.Error("(RestCall) CallOnsiteProductSearchResult fail - " + responseBody);
             handled = false;
 
-            var resultClass = JsonConvert.DeserializeObject<ForbiddenAreaResponse>(responseBody);
+            ForbiddenAreaResponse resultClass = new ForbiddenAreaResponse();
+            try { resultClass = JsonConvert.DeserializeObject<ForbiddenAreaResponse>(responseBody) ?? resultClass; }
+            catch (JsonException ex) { AppLog.Error(ex.ToString()); }
 
-            if (resultClass.resultCode.Equals("FORBIDDEN", StringComparison.OrdinalIgnoreCase) == true && resultClass.data.forbiddenType.Equals("CUSTOMER_NO", StringComparison.OrdinalIgnoreCase) != true)
+            if (resultClass.data == null || resultClass.resultCode.Equals("FORBIDDEN", StringComparison.OrdinalIgnoreCase) == true && resultClass.data.forbiddenType.Equals("CUSTOMER_NO", StringComparison.OrdinalIgnoreCase) != true)
                 Singleton<EventHub>.Instance.RaiseAreaChecked(true, this.customerNoList, false, string.Empty);
             else
                 Singleton<EventHub>.Instance.RaiseAreaChecked(true, this.customerNoList, true, resultClass.data.areaCode);

@@ -49,7 +49,9 @@ namespace Conference.Models
         protected override bool HandleResponseBody(string responseBody, out bool handled)
         {
             CalleTec.Utility.Log.AppLog.Error(StringTable.GetString(8648) + responseBody);
-            ResultResponse result = JsonConvert.DeserializeObject<ResultResponse>(responseBody);
+            ResultResponse result = new ResultResponse();
+            try { result = JsonConvert.DeserializeObject<ResultResponse>(responseBody) ?? result; }
+            catch (JsonException ex) { CalleTec.Utility.Log.AppLog.Error(ex.ToString()); }
             result.resultCode = result.resultCode.ToUpper();
             Singleton<EventHub>.Instance.RaiseRoomSettingResult(result);
             handled = ConstantTable.GetValue(3189) != 0;

@@ -35,7 +35,9 @@ namespace Conference.Models
 
         private void SetErrorMsg(string responseContent)
         {
-            StatusResponse DataObject = JsonConvert.DeserializeObject<StatusResponse>(responseContent);
+            StatusResponse DataObject = new StatusResponse();
+            try { DataObject = JsonConvert.DeserializeObject<StatusResponse>(responseContent) ?? DataObject; }
+            catch (JsonException ex) { AppLog.Error(ex.ToString()); }
 
             Singleton<EventHub>.Instance.SetErrorCode(DataObject.resultCode.ToUpper());
         }

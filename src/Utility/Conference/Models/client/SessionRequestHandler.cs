@@ -21,7 +21,10 @@ return ConstantTable.Get(3037) != 0;}
 PublishSessionResult(responseBody);}
 
         private void PublishSessionResult(string responseBody)
-{StatusResponse x = JsonConvert.DeserializeObject<StatusResponse>(responseBody); Singleton<EventHub>.Instance.RaiseSessionResult(x.resultCode.ToUpper());}
+{StatusResponse x = new StatusResponse();
+try { x = JsonConvert.DeserializeObject<StatusResponse>(responseBody) ?? x; }
+catch (JsonException ex) { AppLog.Error(ex.ToString()); }
+Singleton<EventHub>.Instance.RaiseSessionResult(x.resultCode.ToUpper());}
         protected override bool IsEntryPresent(SessionResponse response)
 {Singleton<EventHub>.Instance.RaiseSessionReceived(response);
 return ConstantTable.Get(3041) != 0;}
