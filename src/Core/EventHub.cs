@@ -41,8 +41,7 @@ namespace Conference.Models
         }
         internal void RaiseStarted(SurveyTempSaveResponse response)
         {
-            if (fallbackRoute != null)
-                fallbackRoute(response);
+            fallbackRoute?.Invoke(response);
         }
         private event EventHub.BatchQueue StoppedSubscribers
         {
@@ -83,8 +82,7 @@ namespace Conference.Models
         }
         internal void RaiseStopped(ConferenceQnAResponse response)
         {
-            if (batchedCalls != null)
-                batchedCalls(response);
+            batchedCalls?.Invoke(response);
         }
         private event EventHub.ObserverList PausedSubscribers
         {
@@ -125,8 +123,7 @@ namespace Conference.Models
         }
         internal void RaisePaused(QnaDetailResponse response)
         {
-            if (pausedHandler != null)
-                pausedHandler(response);
+            pausedHandler?.Invoke(response);
         }
         private event EventHub.ResumedHandler ResumedSubscribers
         {
@@ -167,8 +164,7 @@ namespace Conference.Models
         }
         internal void RaiseResumed(ConferenceQnAResponse response)
         {
-            if (listeners != null)
-                listeners(response);
+            listeners?.Invoke(response);
         }
         private event EventHub.PendingOps ResetSubscribers
         {
@@ -209,8 +205,7 @@ namespace Conference.Models
         }
         internal void RaiseReset(TextDataResponse response)
         {
-            if (inFlight != null)
-                inFlight(response);
+            inFlight?.Invoke(response);
         }
         private event EventHub.ActiveJobs FailedSubscribers
         {
@@ -251,8 +246,7 @@ namespace Conference.Models
         }
         internal void RaiseFailed(QnaDetailResponse response)
         {
-            if (failedHandler != null)
-                failedHandler(response);
+            failedHandler?.Invoke(response);
         }
         private event EventHub.CompletedHandler2 CompletedSubscribers
         {
@@ -293,8 +287,7 @@ namespace Conference.Models
         }
         internal void RaiseCompleted(TextDataResponse response)
         {
-            if (completedHandler != null)
-                completedHandler(response);
+            completedHandler?.Invoke(response);
         }
         private event EventHub.SavedHandler SavedSubscribers
         {
@@ -335,8 +328,7 @@ namespace Conference.Models
         }
         internal void RaiseSaved(ConferenceQnAResponse response)
         {
-            if (savedHandler != null)
-                savedHandler(response);
+            savedHandler?.Invoke(response);
         }
         private event EventHub.LoadedHandler LoadedSubscribers
         {
@@ -377,8 +369,7 @@ namespace Conference.Models
         }
         internal void RaiseLoaded(TextDataResponse response)
         {
-            if (loadedHandler != null)
-                loadedHandler(response);
+            loadedHandler?.Invoke(response);
         }
         private event EventHub.CancelledHandler CancelledSubscribers
         {
@@ -419,8 +410,7 @@ namespace Conference.Models
         }
         internal void RaiseCancelled(TextDataResponse response)
         {
-            if (cancelledHandler != null)
-                cancelledHandler(response);
+            cancelledHandler?.Invoke(response);
         }
         private event EventHub.Formatter UpdatedSubscribers
         {
@@ -461,8 +451,7 @@ namespace Conference.Models
         }
         internal void RaiseUpdated(TextDataResponse response)
         {
-            if (textFormatter != null)
-                textFormatter(response);
+            textFormatter?.Invoke(response);
         }
     }
 }

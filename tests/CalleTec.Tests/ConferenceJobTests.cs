@@ -63,7 +63,7 @@ namespace CalleTec.Tests
             Assert.True(HttpUtil.HttpPostRequest(url, "{\"authType\":\"LOCAL\",\"credentials\":{\"userId\":\"" + StandIn.UserId + "\",\"password\":\"" + StandIn.Password + "\"}}", out string body));
             Assert.Contains("accessToken", body);
             Assert.False(HttpUtil.HttpPostRequest(url, "{\"authType\":\"LOCAL\",\"credentials\":{\"userId\":\"" + StandIn.UserId + "\",\"password\":\"nope\"}}", out body));
-            Assert.Equal(string.Empty, body);
+            Assert.Contains("res401", body);
         }
 
         [Fact]

@@ -15,7 +15,9 @@ namespace Conference.Models
         {
             AppLog.Error("(RestCall) CallOnsiteProductSearchResult fail - " + responseBody);
 
-            var err = JsonConvert.DeserializeObject<TextDataResponse>(responseBody);
+            var err = new TextDataResponse();
+            try { err = JsonConvert.DeserializeObject<TextDataResponse>(responseBody) ?? err; }
+            catch (JsonException ex) { AppLog.Error(ex.ToString()); }
 
             var info = new QnaDetailResponse();
             info.message = err.message;

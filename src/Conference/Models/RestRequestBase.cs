@@ -128,6 +128,7 @@ namespace Conference.Models
             {
                 error = sendError;
                 CalleTec.Utility.Log.AppLog.Error(error.ToString());
+                return false;
             }
 
             try

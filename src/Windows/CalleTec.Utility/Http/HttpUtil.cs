@@ -69,6 +69,7 @@ namespace CalleTec.Utility.Http
                                 response.Close();
                             }
                         }
+                        responseData = strReason;
                     }
 
                     Console.WriteLine(e.Message);

@@ -51,6 +51,8 @@ namespace Conference.Models
         {
             try
             {
+                CancellationSource?.Cancel();
+                CancellationSource = null;
                 GC.SuppressFinalize(this);
             }
             catch (Exception ex) { }
