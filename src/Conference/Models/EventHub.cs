@@ -1,459 +1,225 @@
 using System;
+using System.Threading.Tasks;
+using System.Net;
+using CalleTec.Utility.Log;
+using System.Net.Http;
 using System.Threading;
+using System.Text;
+using System.Configuration;
+
 namespace Conference.Models
 {
-	public partial class EventHub : Singleton<EventHub>, System.IDisposable
-	{
-	
-		#region Change
-		
-		public event ChangeHandler Changed
-		{
-			add	{ ChangeListeners -= value; ChangeListeners += value; }
-			remove { ChangeListeners -= value; }
-		}
-		
-		private event	ChangeHandler	ChangeListeners
-		{
-			add
-			{
-				for ( ChangeHandler current = changeHandlers;;)
-				{
-					ChangeHandler snapshot = current;
-					ChangeHandler combined = (ChangeHandler)System.Delegate.Combine(snapshot, value);
-					current = Interlocked.CompareExchange(ref changeHandlers, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-			remove
-			{
-				for ( ChangeHandler current = changeHandlers;;)
-				{
-					ChangeHandler snapshot = current;
-					ChangeHandler combined = (ChangeHandler)System.Delegate.Remove(snapshot, value);
-					current = Interlocked.CompareExchange(ref changeHandlers, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-		}
+    public partial class EventHub : Singleton<EventHub>, IDisposable
+    {
+        private ChangeHandler changeHandlers;
+        private ResetHandler connState;
+        private EventLog eventHistory;
+        private RequestBuilder requestFactory;
+        private ClosedHandler closedHandlers;
+        private CredentialProvider credentialSource;
+        private Clock loadHandlers;
+        private IdGenerator requestIds;
+        private DeleteHandler deleteHandlers;
+        private RateLimiter quotaLimiter;
+        private CircuitBreaker exitHandlers;
+        private FallbackPolicy fallbackRoute;
+        private BatchQueue batchedCalls;
+        private ObserverList pausedHandler;
+        private ResumedHandler listeners;
+        private PendingOps inFlight;
+        private ActiveJobs failedHandler;
+        private CompletedHandler2 completedHandler;
+        private SavedHandler savedHandler;
+        private LoadedHandler loadedHandler;
+        private CancelledHandler cancelledHandler;
+        private Formatter textFormatter;
 
-		internal void RaiseChanged(ChangeArgs args)
-		{
-			if (changeHandlers != null)
-			{
-				changeHandlers(args);
-			}
-		}
-		#endregion
-		
-		#region Reset
-		
-		public event ResetHandler Reset
-		{
-			add	{ ResetListeners -= value; ResetListeners += value; }
-			remove { ResetListeners -= value; }
-		}
-		
-		private event	ResetHandler	ResetListeners
-		{
-			add
-			{
-				for ( ResetHandler current = connState;;)
-				{
-					ResetHandler snapshot = current;
-					ResetHandler combined = (ResetHandler)System.Delegate.Combine(snapshot, value);
-					current = Interlocked.CompareExchange(ref connState, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-			remove
-			{
-				for ( ResetHandler current = connState;;)
-				{
-					ResetHandler snapshot = current;
-					ResetHandler combined = (ResetHandler)System.Delegate.Remove(snapshot, value);
-					current = Interlocked.CompareExchange(ref connState, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-		}
+        private RecordStatus environment = (RecordStatus)ConstantTable.Value(949);
+        public string authToken = string.Empty;
+        public string overrideValue = string.Empty;
 
-		internal void RaiseReset(ResetArgs args)
-		{
-			if (connState != null)
-			{
-				connState(args);
-			}
-		}
-		#endregion
-		
-		#region Select
-		
-		public event EventLog Selected
-		{
-			add	{ SelectListeners -= value; SelectListeners += value; }
-			remove { SelectListeners -= value; }
-		}
-		
-		private event	EventLog	SelectListeners
-		{
-			add
-			{
-				for ( EventLog current = eventHistory;;)
-				{
-					EventLog snapshot = current;
-					EventLog combined = (EventLog)System.Delegate.Combine(snapshot, value);
-					current = Interlocked.CompareExchange(ref eventHistory, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-			remove
-			{
-				for ( EventLog current = eventHistory;;)
-				{
-					EventLog snapshot = current;
-					EventLog combined = (EventLog)System.Delegate.Remove(snapshot, value);
-					current = Interlocked.CompareExchange(ref eventHistory, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-		}
+        public string requestPath = StringTable.Get(718);
 
-		internal void RaiseSelected(SurveyCreateResponse args)
-		{
-			if (eventHistory != null)
-			{
-				eventHistory(args);
-			}
-		}
-		#endregion
-		
-		#region Update
-		
-		public event RequestBuilder Updated2
-		{
-			add	{ UpdateListeners -= value; UpdateListeners += value; }
-			remove { UpdateListeners -= value; }
-		}
-		
-		private event	RequestBuilder	UpdateListeners
-		{
-			add
-			{
-				for ( RequestBuilder current = requestFactory;;)
-				{
-					RequestBuilder snapshot = current;
-					RequestBuilder combined = (RequestBuilder)System.Delegate.Combine(snapshot, value);
-					current = Interlocked.CompareExchange(ref requestFactory, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-			remove
-			{
-				for ( RequestBuilder current = requestFactory;;)
-				{
-					RequestBuilder snapshot = current;
-					RequestBuilder combined = (RequestBuilder)System.Delegate.Remove(snapshot, value);
-					current = Interlocked.CompareExchange(ref requestFactory, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-		}
+        private CancellationTokenSource cancelSource = null;
 
-		internal void RaiseUpdated(SurveyEmptyResponse args)
-		{
-			if (requestFactory != null)
-			{
-				requestFactory(args);
-			}
-		}
-		#endregion
-		
-		#region Close
-		
-		public event ClosedHandler Closed
-		{
-			add	{ ClosedListeners -= value; ClosedListeners += value; }
-			remove { ClosedListeners -= value; }
-		}
-		
-		private event	ClosedHandler	ClosedListeners
-		{
-			add
-			{
-				for ( ClosedHandler current = closedHandlers;;)
-				{
-					ClosedHandler snapshot = current;
-					ClosedHandler combined = (ClosedHandler)System.Delegate.Combine(snapshot, value);
-					current = Interlocked.CompareExchange(ref closedHandlers, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-			remove
-			{
-				for ( ClosedHandler current = closedHandlers;;)
-				{
-					ClosedHandler snapshot = current;
-					ClosedHandler combined = (ClosedHandler)System.Delegate.Remove(snapshot, value);
-					current = Interlocked.CompareExchange(ref closedHandlers, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-		}
+        private EventHub()
+        {
+            
+        }
 
-		internal void RaiseClosed(SurveyFinishResponse args)
-		{
-			if (closedHandlers != null)
-			{
-				closedHandlers(args);
-			}
-		}
-		#endregion
-		
-		#region Open
-		
-		public event CredentialProvider Opened
-		{
-			add	{ OpenedListeners -= value; OpenedListeners += value; }
-			remove { OpenedListeners -= value; }
-		}
-		
-		private event	CredentialProvider	OpenedListeners
-		{
-			add
-			{
-				for ( CredentialProvider current = credentialSource;;)
-				{
-					CredentialProvider snapshot = current;
-					CredentialProvider combined = (CredentialProvider)System.Delegate.Combine(snapshot, value);
-					current = Interlocked.CompareExchange(ref credentialSource, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-			remove
-			{
-				for ( CredentialProvider current = credentialSource;;)
-				{
-					CredentialProvider snapshot = current;
-					CredentialProvider combined = (CredentialProvider)System.Delegate.Remove(snapshot, value);
-					current = Interlocked.CompareExchange(ref credentialSource, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-		}
+        public void Dispose()
+        {
+            try
+            {
+                CancellationSource?.Cancel();
+                CancellationSource = null;
+                GC.SuppressFinalize(this);
+            }
+            catch (Exception ex) { }
+        }
+        #region 任务队列
 
-		internal void RaiseOpened(SurveyModifyResponse args)
-		{
-			if (credentialSource != null)
-			{
-				credentialSource(args);
-			}
-		}
-		#endregion
-		
-		#region Load
-		
-		public event Clock Loaded2
-		{
-			add	{ LoadListeners -= value; LoadListeners += value; }
-			remove { LoadListeners -= value; }
-		}
-		
-		private event	Clock	LoadListeners
-		{
-			add
-			{
-				for ( Clock current = loadHandlers;;)
-				{
-					Clock snapshot = current;
-					Clock combined = (Clock)System.Delegate.Combine(snapshot, value);
-					current = Interlocked.CompareExchange(ref loadHandlers, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-			remove
-			{
-				for ( Clock current = loadHandlers;;)
-				{
-					Clock snapshot = current;
-					Clock combined = (Clock)System.Delegate.Remove(snapshot, value);
-					current = Interlocked.CompareExchange(ref loadHandlers, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-		}
+        public static Task
+        RunInBackground(Action act,
+            TaskCreationOptions creationOpt = TaskCreationOptions.None)
+        {
+            try
+            {
+                return Task.Factory.StartNew(act, Singleton<EventHub>.Instance.CancellationSource.Token, creationOpt, TaskScheduler.Default);
+            }
+            catch (Exception e)
+            {
+                AppLog.Error(e.ToString());
+            }
+            return Task.Factory.StartNew(() => { });
+        }
 
-		internal void RaiseLoaded(SurveyRestartResponse args)
-		{
-			if (loadHandlers != null)
-			{
-				loadHandlers(args);
-			}
-		}
-		#endregion
-		
-		#region Save
-		
-		public event IdGenerator Saved2
-		{
-			add	{ SaveListeners -= value; SaveListeners += value; }
-			remove { SaveListeners -= value; }
-		}
-		
-		private event	IdGenerator	SaveListeners
-		{
-			add
-			{
-				for ( IdGenerator current = requestIds;;)
-				{
-					IdGenerator snapshot = current;
-					IdGenerator combined = (IdGenerator)System.Delegate.Combine(snapshot, value);
-					current = Interlocked.CompareExchange(ref requestIds, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-			remove
-			{
-				for ( IdGenerator current = requestIds;;)
-				{
-					IdGenerator snapshot = current;
-					IdGenerator combined = (IdGenerator)System.Delegate.Remove(snapshot, value);
-					current = Interlocked.CompareExchange(ref requestIds, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-		}
+        public static Task<T>
+        RunInBackground<T>(Func<T> act, TaskCreationOptions creationOpt = TaskCreationOptions.None)
+        {
+            T ret = default(T);
+            try
+            {
+                return Task.Factory.StartNew(act, Singleton<EventHub>.Instance.CancellationSource.Token, creationOpt, TaskScheduler.Default);
+            }
+            catch (Exception e)
+            {
+                AppLog.Error(e.ToString());
+            }
+            return Task.Factory.StartNew(() => ret);
+        }
 
-		internal void RaiseSaved(SurveyShareEndResponse args)
-		{
-			if (requestIds != null)
-			{
-				requestIds(args);
-			}
-		}
-		#endregion
-		
-		#region Delete
-		
-		public event DeleteHandler Deleted
-		{
-			add	{ DeleteListeners -= value; DeleteListeners += value; }
-			remove { DeleteListeners -= value; }
-		}
-		
-		private event	DeleteHandler	DeleteListeners
-		{
-			add
-			{
-				for ( DeleteHandler current = deleteHandlers;;)
-				{
-					DeleteHandler snapshot = current;
-					DeleteHandler combined = (DeleteHandler)System.Delegate.Combine(snapshot, value);
-					current = Interlocked.CompareExchange(ref deleteHandlers, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-			remove
-			{
-				for ( DeleteHandler current = deleteHandlers;;)
-				{
-					DeleteHandler snapshot = current;
-					DeleteHandler combined = (DeleteHandler)System.Delegate.Remove(snapshot, value);
-					current = Interlocked.CompareExchange(ref deleteHandlers, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-		}
+        #endregion
 
-		internal void RaiseDeleted(SurveyShareStartResponse args)
-		{
-			if (deleteHandlers != null)
-			{
-				deleteHandlers(args);
-			}
-		}
-		#endregion
-		
-		#region Refresh
-		
-		public event RateLimiter Refreshed
-		{
-			add	{ RefreshListeners -= value; RefreshListeners += value; }
-			remove { RefreshListeners -= value; }
-		}
-		
-		private event	RateLimiter	RefreshListeners
-		{
-			add
-			{
-				for ( RateLimiter current = quotaLimiter;;)
-				{
-					RateLimiter snapshot = current;
-					RateLimiter combined = (RateLimiter)System.Delegate.Combine(snapshot, value);
-					current = Interlocked.CompareExchange(ref quotaLimiter, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-			remove
-			{
-				for ( RateLimiter current = quotaLimiter;;)
-				{
-					RateLimiter snapshot = current;
-					RateLimiter combined = (RateLimiter)System.Delegate.Remove(snapshot, value);
-					current = Interlocked.CompareExchange(ref quotaLimiter, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-		}
+        internal CancellationTokenSource CancellationSource { get { return cancelSource; } set { cancelSource?.Dispose(); cancelSource = value; } }
 
-		internal void RaiseRefreshed(SurveyStartResponse args)
-		{
-			if (quotaLimiter != null)
-			{
-				quotaLimiter(args);
-			}
-		}
-		#endregion
-		
-		#region Exit
-		
-		public event CircuitBreaker Exited
-		{
-			add	{ ExitListeners -= value; ExitListeners += value; }
-			remove { ExitListeners -= value; }
-		}
-		
-		private event	CircuitBreaker	ExitListeners
-		{
-			add
-			{
-				for ( CircuitBreaker current = exitHandlers;;)
-				{
-					CircuitBreaker snapshot = current;
-					CircuitBreaker combined = (CircuitBreaker)System.Delegate.Combine(snapshot, value);
-					current = Interlocked.CompareExchange(ref exitHandlers, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-			remove
-			{
-				for ( CircuitBreaker current = exitHandlers;;)
-				{
-					CircuitBreaker snapshot = current;
-					CircuitBreaker combined = (CircuitBreaker)System.Delegate.Remove(snapshot, value);
-					current = Interlocked.CompareExchange(ref exitHandlers, combined ,snapshot);
-					if (current == snapshot) break;
-				}
-			}
-		}
+        public RecordStatus Environment { get { return environment; }
+            set { if (environment != value) environment = value; } }
+    
+        public string OverrideEndpoint {
+            get { return overrideValue; }
+            set{ if (overrideValue != value) overrideValue = value; } 
+        }
+        public string BuildUrl()
+        {
+            StringBuilder sb = new StringBuilder();
+            string httpHead = string.Empty;
+            if (!string.IsNullOrEmpty(OverrideEndpoint)) 
+            {
+                httpHead = OverrideEndpoint;
+            }
+            else
+            {
+                switch (Environment)
+                {
+                    case RecordStatus.Pending:
+                        httpHead = ConfigurationManager.AppSettings.Get(StringTable.Get(569));
+                        break;
+                    case RecordStatus.Active:
+                        httpHead = ConfigurationManager.AppSettings.Get(StringTable.Get(598));
+                        break;
+                    case RecordStatus.Completed:
+                        httpHead = ConfigurationManager.AppSettings.Get(StringTable.Get(633));
+                        break;
+                    case RecordStatus.Failed:
+                        httpHead = ConfigurationManager.AppSettings.Get(StringTable.Get(662));
+                        break;
+                }
+            }
+            sb.Append(httpHead);
+            sb.Append(StringTable.Get(699));
+            return sb.ToString();
+        }
 
-		internal void RaiseExited(SurveySubmitResponse args)
-		{
-			if (exitHandlers != null)
-			{
-				exitHandlers(args);
-			}
-		}
-		#endregion
-	}
+        public void SetAuthToken(string hostIp)
+        {
+            authToken = hostIp;
+            if (CancellationSource == null)
+            {
+                ResetCancellation();
+            }
+        }
+
+        public void SetRequestPath(string appName)
+        {
+            if (!string.IsNullOrEmpty(appName))
+            {
+                requestPath = appName;
+            }
+        }
+
+        public void ResetCancellation()
+        {
+            try
+            {
+                if (CancellationSource != null)
+                    CancellationSource.Dispose();
+            }
+            catch
+            {
+
+            }
+            finally
+            {
+                CancellationSource = new CancellationTokenSource();
+            }
+        }
+
+        private event StatusHandler PrivateStatusChanged;
+
+        public event StatusHandler StatusChanged
+        {
+            add { PrivateStatusChanged -= value; PrivateStatusChanged += value; }
+            remove { PrivateStatusChanged -= value; }
+        }
+
+        internal void RaiseStatusChanged(HttpStatusCode statusCode, string exceptionContent)
+        {
+            if (PrivateStatusChanged != null)
+                PrivateStatusChanged(statusCode, exceptionContent);
+        }
+
+        private event DataHandler PrivateDataReceived;
+
+        public event DataHandler DataReceived
+        {
+            add { PrivateDataReceived -= value; PrivateDataReceived += value; }
+            remove { PrivateDataReceived -= value; }
+        }
+
+        internal void RaiseDataReceived(ResponseData response)
+        {
+            if (PrivateDataReceived != null)
+                PrivateDataReceived(response);
+        }
+
+        private event ProgressHandler PrivateProgress;
+
+        public event ProgressHandler Progress
+        {
+            add { PrivateProgress -= value; PrivateProgress += value; }
+            remove { PrivateProgress -= value; }
+        }
+
+        internal void RaiseProgress(JoinConferenceResponse data)
+        {
+            if ((PrivateProgress) != null)
+                 PrivateProgress(data);
+        }
+
+        private event CompletedHandler PrivateCompleted;
+
+        public event CompletedHandler Completed2
+        {
+            add { PrivateCompleted -= value; PrivateCompleted += value; }
+            remove { PrivateCompleted -= value; }
+        }
+
+        internal void RaiseCompleted()
+        {
+            if ((PrivateCompleted) != null)
+                 PrivateCompleted();
+        }
+
+    }
 }
