@@ -372,8 +372,6 @@ namespace Conference.Models
         internal static int Get(int index) => Values[index];
         internal static int GetInt32(int index) => Values[index];
         internal static int GetValue(int index) => Values[index];
-        internal static int Value(int index) => Values[index];
-        internal static int ca0f19d08a5f34f01f190014d92574fb6(int index) => Values[index];
         internal static double GetDouble(int index) => Doubles[index];
     }
 }

@@ -145,7 +145,7 @@ namespace Conference.Models
             {
                 try
                 {
-                    FlaggedDateRangeRequest request = new FlaggedDateRangeRequest(ConstantTable.ca0f19d08a5f34f01f190014d92574fb6(3681) != 0, string.Empty, startTime, endTime, pageIndex);
+                    FlaggedDateRangeRequest request = new FlaggedDateRangeRequest(ConstantTable.GetValue(3681) != 0, string.Empty, startTime, endTime, pageIndex);
                     request.Execute();
                 }
                 catch (Exception ex)

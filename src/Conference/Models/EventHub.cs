@@ -34,7 +34,7 @@ namespace Conference.Models
         private CancelledHandler cancelledHandler;
         private Formatter textFormatter;
 
-        private RecordStatus environment = (RecordStatus)ConstantTable.Value(949);
+        private RecordStatus environment = (RecordStatus)ConstantTable.GetInt32(949);
         public string authToken = string.Empty;
         public string overrideValue = string.Empty;
 
