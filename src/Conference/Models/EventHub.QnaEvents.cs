@@ -6,24 +6,24 @@ namespace Conference.Models
         {
             add
             {
-                EventHub.FallbackPolicy handler = fallbackRoute;
+                EventHub.FallbackPolicy handler = startedHandler;
                 EventHub.FallbackPolicy previous;
                 do
                 {
                     previous = handler;
                     EventHub.FallbackPolicy combined = (EventHub.FallbackPolicy)System.Delegate.Combine(previous, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref fallbackRoute, combined, previous);
+                    handler = System.Threading.Interlocked.CompareExchange(ref startedHandler, combined, previous);
                 } while (handler != previous);
             }
             remove
             {
-                EventHub.FallbackPolicy handler = fallbackRoute;
+                EventHub.FallbackPolicy handler = startedHandler;
                 EventHub.FallbackPolicy previous;
                 do
                 {
                     previous = handler;
                     EventHub.FallbackPolicy combined = (EventHub.FallbackPolicy)System.Delegate.Remove(previous, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref fallbackRoute, combined, previous);
+                    handler = System.Threading.Interlocked.CompareExchange(ref startedHandler, combined, previous);
                 } while (handler != previous);
             }
         }
@@ -41,30 +41,30 @@ namespace Conference.Models
         }
         internal void RaiseStarted(SurveyTempSaveResponse response)
         {
-            fallbackRoute?.Invoke(response);
+            startedHandler?.Invoke(response);
         }
         private event EventHub.BatchQueue StoppedSubscribers
         {
             add
             {
-                EventHub.BatchQueue handler = batchedCalls;
+                EventHub.BatchQueue handler = stoppedHandler;
                 EventHub.BatchQueue previous;
                 do
                 {
                     previous = handler;
                     EventHub.BatchQueue combined = (EventHub.BatchQueue)System.Delegate.Combine(previous, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref batchedCalls, combined, previous);
+                    handler = System.Threading.Interlocked.CompareExchange(ref stoppedHandler, combined, previous);
                 } while (handler != previous);
             }
             remove
             {
-                EventHub.BatchQueue handler = batchedCalls;
+                EventHub.BatchQueue handler = stoppedHandler;
                 EventHub.BatchQueue previous;
                 do
                 {
                     previous = handler;
                     EventHub.BatchQueue combined = (EventHub.BatchQueue)System.Delegate.Remove(previous, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref batchedCalls, combined, previous);
+                    handler = System.Threading.Interlocked.CompareExchange(ref stoppedHandler, combined, previous);
                 } while (handler != previous);
             }
         }
@@ -82,7 +82,7 @@ namespace Conference.Models
         }
         internal void RaiseStopped(ConferenceQnAResponse response)
         {
-            batchedCalls?.Invoke(response);
+            stoppedHandler?.Invoke(response);
         }
         private event EventHub.ObserverList PausedSubscribers
         {
@@ -129,24 +129,24 @@ namespace Conference.Models
         {
             add
             {
-                EventHub.ResumedHandler handler = listeners;
+                EventHub.ResumedHandler handler = resumedHandler;
                 EventHub.ResumedHandler previous;
                 do
                 {
                     previous = handler;
                     EventHub.ResumedHandler combined = (EventHub.ResumedHandler)System.Delegate.Combine(previous, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref listeners, combined, previous);
+                    handler = System.Threading.Interlocked.CompareExchange(ref resumedHandler, combined, previous);
                 } while (handler != previous);
             }
             remove
             {
-                EventHub.ResumedHandler handler = listeners;
+                EventHub.ResumedHandler handler = resumedHandler;
                 EventHub.ResumedHandler previous;
                 do
                 {
                     previous = handler;
                     EventHub.ResumedHandler combined = (EventHub.ResumedHandler)System.Delegate.Remove(previous, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref listeners, combined, previous);
+                    handler = System.Threading.Interlocked.CompareExchange(ref resumedHandler, combined, previous);
                 } while (handler != previous);
             }
         }
@@ -164,30 +164,30 @@ namespace Conference.Models
         }
         internal void RaiseResumed(ConferenceQnAResponse response)
         {
-            listeners?.Invoke(response);
+            resumedHandler?.Invoke(response);
         }
         private event EventHub.PendingOps ResetSubscribers
         {
             add
             {
-                EventHub.PendingOps handler = inFlight;
+                EventHub.PendingOps handler = reset2Handler;
                 EventHub.PendingOps previous;
                 do
                 {
                     previous = handler;
                     EventHub.PendingOps combined = (EventHub.PendingOps)System.Delegate.Combine(previous, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref inFlight, combined, previous);
+                    handler = System.Threading.Interlocked.CompareExchange(ref reset2Handler, combined, previous);
                 } while (handler != previous);
             }
             remove
             {
-                EventHub.PendingOps handler = inFlight;
+                EventHub.PendingOps handler = reset2Handler;
                 EventHub.PendingOps previous;
                 do
                 {
                     previous = handler;
                     EventHub.PendingOps combined = (EventHub.PendingOps)System.Delegate.Remove(previous, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref inFlight, combined, previous);
+                    handler = System.Threading.Interlocked.CompareExchange(ref reset2Handler, combined, previous);
                 } while (handler != previous);
             }
         }
@@ -205,7 +205,7 @@ namespace Conference.Models
         }
         internal void RaiseReset(TextDataResponse response)
         {
-            inFlight?.Invoke(response);
+            reset2Handler?.Invoke(response);
         }
         private event EventHub.ActiveJobs FailedSubscribers
         {
@@ -416,24 +416,24 @@ namespace Conference.Models
         {
             add
             {
-                EventHub.Formatter handler = textFormatter;
+                EventHub.Formatter handler = updatedHandler;
                 EventHub.Formatter previous;
                 do
                 {
                     previous = handler;
                     EventHub.Formatter combined = (EventHub.Formatter)System.Delegate.Combine(previous, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref textFormatter, combined, previous);
+                    handler = System.Threading.Interlocked.CompareExchange(ref updatedHandler, combined, previous);
                 } while (handler != previous);
             }
             remove
             {
-                EventHub.Formatter handler = textFormatter;
+                EventHub.Formatter handler = updatedHandler;
                 EventHub.Formatter previous;
                 do
                 {
                     previous = handler;
                     EventHub.Formatter combined = (EventHub.Formatter)System.Delegate.Remove(previous, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref textFormatter, combined, previous);
+                    handler = System.Threading.Interlocked.CompareExchange(ref updatedHandler, combined, previous);
                 } while (handler != previous);
             }
         }
@@ -451,7 +451,7 @@ namespace Conference.Models
         }
         internal void RaiseUpdated(TextDataResponse response)
         {
-            textFormatter?.Invoke(response);
+            updatedHandler?.Invoke(response);
         }
     }
 }

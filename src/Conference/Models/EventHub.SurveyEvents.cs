@@ -58,21 +58,21 @@ namespace Conference.Models
 		{
 			add
 			{
-				for ( ResetHandler current = connState;;)
+				for ( ResetHandler current = resetHandlers;;)
 				{
 					ResetHandler snapshot = current;
 					ResetHandler combined = (ResetHandler)System.Delegate.Combine(snapshot, value);
-					current = Interlocked.CompareExchange(ref connState, combined ,snapshot);
+					current = Interlocked.CompareExchange(ref resetHandlers, combined ,snapshot);
 					if (current == snapshot) break;
 				}
 			}
 			remove
 			{
-				for ( ResetHandler current = connState;;)
+				for ( ResetHandler current = resetHandlers;;)
 				{
 					ResetHandler snapshot = current;
 					ResetHandler combined = (ResetHandler)System.Delegate.Remove(snapshot, value);
-					current = Interlocked.CompareExchange(ref connState, combined ,snapshot);
+					current = Interlocked.CompareExchange(ref resetHandlers, combined ,snapshot);
 					if (current == snapshot) break;
 				}
 			}
@@ -80,9 +80,9 @@ namespace Conference.Models
 
 		internal void RaiseReset(ResetArgs args)
 		{
-			if (connState != null)
+			if (resetHandlers != null)
 			{
-				connState(args);
+				resetHandlers(args);
 			}
 		}
 		#endregion
@@ -99,21 +99,21 @@ namespace Conference.Models
 		{
 			add
 			{
-				for ( EventLog current = eventHistory;;)
+				for ( EventLog current = selectHandlers;;)
 				{
 					EventLog snapshot = current;
 					EventLog combined = (EventLog)System.Delegate.Combine(snapshot, value);
-					current = Interlocked.CompareExchange(ref eventHistory, combined ,snapshot);
+					current = Interlocked.CompareExchange(ref selectHandlers, combined ,snapshot);
 					if (current == snapshot) break;
 				}
 			}
 			remove
 			{
-				for ( EventLog current = eventHistory;;)
+				for ( EventLog current = selectHandlers;;)
 				{
 					EventLog snapshot = current;
 					EventLog combined = (EventLog)System.Delegate.Remove(snapshot, value);
-					current = Interlocked.CompareExchange(ref eventHistory, combined ,snapshot);
+					current = Interlocked.CompareExchange(ref selectHandlers, combined ,snapshot);
 					if (current == snapshot) break;
 				}
 			}
@@ -121,9 +121,9 @@ namespace Conference.Models
 
 		internal void RaiseSelected(SurveyCreateResponse args)
 		{
-			if (eventHistory != null)
+			if (selectHandlers != null)
 			{
-				eventHistory(args);
+				selectHandlers(args);
 			}
 		}
 		#endregion
@@ -140,21 +140,21 @@ namespace Conference.Models
 		{
 			add
 			{
-				for ( RequestBuilder current = requestFactory;;)
+				for ( RequestBuilder current = updateHandlers;;)
 				{
 					RequestBuilder snapshot = current;
 					RequestBuilder combined = (RequestBuilder)System.Delegate.Combine(snapshot, value);
-					current = Interlocked.CompareExchange(ref requestFactory, combined ,snapshot);
+					current = Interlocked.CompareExchange(ref updateHandlers, combined ,snapshot);
 					if (current == snapshot) break;
 				}
 			}
 			remove
 			{
-				for ( RequestBuilder current = requestFactory;;)
+				for ( RequestBuilder current = updateHandlers;;)
 				{
 					RequestBuilder snapshot = current;
 					RequestBuilder combined = (RequestBuilder)System.Delegate.Remove(snapshot, value);
-					current = Interlocked.CompareExchange(ref requestFactory, combined ,snapshot);
+					current = Interlocked.CompareExchange(ref updateHandlers, combined ,snapshot);
 					if (current == snapshot) break;
 				}
 			}
@@ -162,9 +162,9 @@ namespace Conference.Models
 
 		internal void RaiseUpdated(SurveyEmptyResponse args)
 		{
-			if (requestFactory != null)
+			if (updateHandlers != null)
 			{
-				requestFactory(args);
+				updateHandlers(args);
 			}
 		}
 		#endregion
@@ -222,21 +222,21 @@ namespace Conference.Models
 		{
 			add
 			{
-				for ( CredentialProvider current = credentialSource;;)
+				for ( CredentialProvider current = openHandlers;;)
 				{
 					CredentialProvider snapshot = current;
 					CredentialProvider combined = (CredentialProvider)System.Delegate.Combine(snapshot, value);
-					current = Interlocked.CompareExchange(ref credentialSource, combined ,snapshot);
+					current = Interlocked.CompareExchange(ref openHandlers, combined ,snapshot);
 					if (current == snapshot) break;
 				}
 			}
 			remove
 			{
-				for ( CredentialProvider current = credentialSource;;)
+				for ( CredentialProvider current = openHandlers;;)
 				{
 					CredentialProvider snapshot = current;
 					CredentialProvider combined = (CredentialProvider)System.Delegate.Remove(snapshot, value);
-					current = Interlocked.CompareExchange(ref credentialSource, combined ,snapshot);
+					current = Interlocked.CompareExchange(ref openHandlers, combined ,snapshot);
 					if (current == snapshot) break;
 				}
 			}
@@ -244,9 +244,9 @@ namespace Conference.Models
 
 		internal void RaiseOpened(SurveyModifyResponse args)
 		{
-			if (credentialSource != null)
+			if (openHandlers != null)
 			{
-				credentialSource(args);
+				openHandlers(args);
 			}
 		}
 		#endregion
@@ -304,21 +304,21 @@ namespace Conference.Models
 		{
 			add
 			{
-				for ( IdGenerator current = requestIds;;)
+				for ( IdGenerator current = saveHandlers;;)
 				{
 					IdGenerator snapshot = current;
 					IdGenerator combined = (IdGenerator)System.Delegate.Combine(snapshot, value);
-					current = Interlocked.CompareExchange(ref requestIds, combined ,snapshot);
+					current = Interlocked.CompareExchange(ref saveHandlers, combined ,snapshot);
 					if (current == snapshot) break;
 				}
 			}
 			remove
 			{
-				for ( IdGenerator current = requestIds;;)
+				for ( IdGenerator current = saveHandlers;;)
 				{
 					IdGenerator snapshot = current;
 					IdGenerator combined = (IdGenerator)System.Delegate.Remove(snapshot, value);
-					current = Interlocked.CompareExchange(ref requestIds, combined ,snapshot);
+					current = Interlocked.CompareExchange(ref saveHandlers, combined ,snapshot);
 					if (current == snapshot) break;
 				}
 			}
@@ -326,9 +326,9 @@ namespace Conference.Models
 
 		internal void RaiseSaved(SurveyShareEndResponse args)
 		{
-			if (requestIds != null)
+			if (saveHandlers != null)
 			{
-				requestIds(args);
+				saveHandlers(args);
 			}
 		}
 		#endregion
@@ -386,21 +386,21 @@ namespace Conference.Models
 		{
 			add
 			{
-				for ( RateLimiter current = quotaLimiter;;)
+				for ( RateLimiter current = refreshHandlers;;)
 				{
 					RateLimiter snapshot = current;
 					RateLimiter combined = (RateLimiter)System.Delegate.Combine(snapshot, value);
-					current = Interlocked.CompareExchange(ref quotaLimiter, combined ,snapshot);
+					current = Interlocked.CompareExchange(ref refreshHandlers, combined ,snapshot);
 					if (current == snapshot) break;
 				}
 			}
 			remove
 			{
-				for ( RateLimiter current = quotaLimiter;;)
+				for ( RateLimiter current = refreshHandlers;;)
 				{
 					RateLimiter snapshot = current;
 					RateLimiter combined = (RateLimiter)System.Delegate.Remove(snapshot, value);
-					current = Interlocked.CompareExchange(ref quotaLimiter, combined ,snapshot);
+					current = Interlocked.CompareExchange(ref refreshHandlers, combined ,snapshot);
 					if (current == snapshot) break;
 				}
 			}
@@ -408,9 +408,9 @@ namespace Conference.Models
 
 		internal void RaiseRefreshed(SurveyStartResponse args)
 		{
-			if (quotaLimiter != null)
+			if (refreshHandlers != null)
 			{
-				quotaLimiter(args);
+				refreshHandlers(args);
 			}
 		}
 		#endregion

@@ -12,27 +12,27 @@ namespace Conference.Models
     public partial class EventHub : Singleton<EventHub>, IDisposable
     {
         private ChangeHandler changeHandlers;
-        private ResetHandler connState;
-        private EventLog eventHistory;
-        private RequestBuilder requestFactory;
+        private ResetHandler resetHandlers;
+        private EventLog selectHandlers;
+        private RequestBuilder updateHandlers;
         private ClosedHandler closedHandlers;
-        private CredentialProvider credentialSource;
+        private CredentialProvider openHandlers;
         private Clock loadHandlers;
-        private IdGenerator requestIds;
+        private IdGenerator saveHandlers;
         private DeleteHandler deleteHandlers;
-        private RateLimiter quotaLimiter;
+        private RateLimiter refreshHandlers;
         private CircuitBreaker exitHandlers;
-        private FallbackPolicy fallbackRoute;
-        private BatchQueue batchedCalls;
+        private FallbackPolicy startedHandler;
+        private BatchQueue stoppedHandler;
         private ObserverList pausedHandler;
-        private ResumedHandler listeners;
-        private PendingOps inFlight;
+        private ResumedHandler resumedHandler;
+        private PendingOps reset2Handler;
         private ActiveJobs failedHandler;
         private CompletedHandler2 completedHandler;
         private SavedHandler savedHandler;
         private LoadedHandler loadedHandler;
         private CancelledHandler cancelledHandler;
-        private Formatter textFormatter;
+        private Formatter updatedHandler;
 
         private RecordStatus environment = (RecordStatus)ConstantTable.GetInt32(949);
         public string authToken = string.Empty;
