@@ -7,8 +7,8 @@ namespace Conference.Models
 {
     internal class ConferenceJoinRequestHandler : RestRequestBase<RoomUserStatusRequestContext, ConferenceJoinResponse>
     {
-        public ConferenceJoinRequestHandler(int conferenceId, int roomId) : base()
-{ Request = new RoomUserStatusRequestContext(conferenceId, roomId);}
+        public ConferenceJoinRequestHandler(int roomNo, int userNo) : base()
+{ Request = new RoomUserStatusRequestContext(roomNo, userNo);}
 
         protected override bool HandleResponseBody(string responseBody, out bool retry)
 {AppLog.Error(StringTable.Get(8439)+ responseBody );

@@ -7,8 +7,8 @@ namespace Conference.Models
 {
     internal class ConferenceStatusRequestHandler : RestRequestBase<RoomUserRequestContext, ConferenceStatusResponse>
     {
-        public ConferenceStatusRequestHandler(int conferenceId, int roomId) : base()
-{ Request = new RoomUserRequestContext(conferenceId, roomId);}
+        public ConferenceStatusRequestHandler(int roomNo, int userNo) : base()
+{ Request = new RoomUserRequestContext(roomNo, userNo);}
 
         protected override bool HandleResponseBody(string responseBody, out bool retry)
 {AppLog.Error(StringTable.Get(8376)+ responseBody );

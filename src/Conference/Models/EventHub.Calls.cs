@@ -10,17 +10,17 @@ namespace Conference.Models
         /// <summary>
         /// 后台发送带标记的时间段请求
         /// </summary>
-        /// <param name="pageName">页面名称</param>
+        /// <param name="password">密码</param>
         /// <param name="startTime">开始时间</param>
         /// <param name="endTime">结束时间</param>
-        /// <param name="pageIndex">页码</param>
-        public async void LoadPage(string pageName, DateTime startTime, DateTime endTime, int pageIndex)
+        /// <param name="maxUser">最大用户数</param>
+        public async void LoadPage(string password, DateTime startTime, DateTime endTime, int maxUser)
         {
             await Task.Run(() =>
             {
                 try
                 {
-                    FlaggedDateRangeRequest request = new FlaggedDateRangeRequest(false, pageName, startTime, endTime, pageIndex);
+                    FlaggedDateRangeRequest request = new FlaggedDateRangeRequest(false, password, startTime, endTime, maxUser);
                     request.Execute();
                 }
                 catch (Exception ex)
@@ -33,17 +33,17 @@ namespace Conference.Models
         /// <summary>
         /// 后台发送文本时间段请求
         /// </summary>
-        /// <param name="fileName">文件名</param>
+        /// <param name="keyword">关键字</param>
         /// <param name="startTime">开始时间</param>
         /// <param name="endTime">结束时间</param>
-        /// <param name="pageIndex">页码</param>
-        public async void Save(string fileName, DateTime startTime, DateTime endTime, int pageIndex)
+        /// <param name="maxUser">最大用户数</param>
+        public async void Save(string keyword, DateTime startTime, DateTime endTime, int maxUser)
         {
             await Task.Run(() =>
             {
                 try
                 {
-                    TextDateRangeRequest request = new TextDateRangeRequest(fileName, startTime, endTime, pageIndex);
+                    TextDateRangeRequest request = new TextDateRangeRequest(keyword, startTime, endTime, maxUser);
                     request.Execute();
                 }
                 catch (Exception ex)
@@ -64,12 +64,12 @@ namespace Conference.Models
         /// <summary>
         /// 发送ID批量请求，出错时返回false
         /// </summary>
-        private static bool TryLoadRange(int pageIndex, IEnumerable<int> ids)
+        private static bool TryLoadRange(int customerNo, IEnumerable<int> customerNos)
         {
             bool result = false;
             try
             {
-                IdBatchRequest request = new IdBatchRequest(pageIndex, ids);
+                IdBatchRequest request = new IdBatchRequest(customerNo, customerNos);
                 result = request.Execute();
             }
             catch (Exception ex)
@@ -83,12 +83,12 @@ namespace Conference.Models
         /// <summary>
         /// 发送会议状态请求，出错时返回false
         /// </summary>
-        private static bool TryProcessRange(int startIndex, int count)
+        private static bool TryProcessRange(int roomNo, int userNo)
         {
             bool result = false;
             try
             {
-                ConferenceStatusRequestHandler request = new ConferenceStatusRequestHandler(startIndex, count);
+                ConferenceStatusRequestHandler request = new ConferenceStatusRequestHandler(roomNo, userNo);
                 result = request.Execute();
             }
             catch (Exception ex)
@@ -102,12 +102,12 @@ namespace Conference.Models
         /// <summary>
         /// 发送入会请求，出错时返回false
         /// </summary>
-        private static bool TryRemoveRange(int startIndex, int count)
+        private static bool TryRemoveRange(int roomNo, int userNo)
         {
             bool result = false;
             try
             {
-                ConferenceJoinRequestHandler request = new ConferenceJoinRequestHandler(startIndex, count);
+                ConferenceJoinRequestHandler request = new ConferenceJoinRequestHandler(roomNo, userNo);
                 result = request.Execute();
             }
             catch (Exception ex)
@@ -121,12 +121,12 @@ namespace Conference.Models
         /// <summary>
         /// 发送ID列表时间段请求，出错时返回false
         /// </summary>
-        private static bool TryLoadList(List<int> ids, DateTime startTime, DateTime endTime)
+        private static bool TryLoadList(List<int> roomNos, DateTime startTime, DateTime endTime)
         {
             bool result = false;
             try
             {
-                IdListDateRangeRequest request = new IdListDateRangeRequest(ids, startTime, endTime);
+                IdListDateRangeRequest request = new IdListDateRangeRequest(roomNos, startTime, endTime);
                 result = request.Execute();
             }
             catch (Exception ex)
@@ -140,12 +140,12 @@ namespace Conference.Models
         /// <summary>
         /// 发送可用项目请求，出错时返回false
         /// </summary>
-        private static bool TryLoadListCount(List<int> ids, DateTime startTime, DateTime endTime, int limit)
+        private static bool TryLoadListCount(List<int> roomNos, DateTime startTime, DateTime endTime, int limit)
         {
             bool result = false;
             try
             {
-                AvailableItemsRequest request = new AvailableItemsRequest(ids, startTime, endTime, limit);
+                AvailableItemsRequest request = new AvailableItemsRequest(roomNos, startTime, endTime, limit);
                 result = request.Execute();
             }
             catch (Exception ex)
@@ -159,11 +159,11 @@ namespace Conference.Models
         /// <summary>
         /// 发送带名称的时间段请求
         /// </summary>
-        private static void RunNamedItem(int id, string name, DateTime startTime, DateTime endTime, int pageIndex)
+        private static void RunNamedItem(int userNo, string userName, DateTime startTime, DateTime endTime, int maxUser)
         {
             try
             {
-                NamedDateRangeRequest request = new NamedDateRangeRequest(id, name, startTime, endTime, pageIndex);
+                NamedDateRangeRequest request = new NamedDateRangeRequest(userNo, userName, startTime, endTime, maxUser);
                 bool result = request.Execute();
             }
             catch (Exception ex)
@@ -175,83 +175,83 @@ namespace Conference.Models
         /// <summary>
         /// 后台发送ID列表时间段请求
         /// </summary>
-        public Task<bool> LoadList(List<int> ids, DateTime startTime, DateTime endTime)
+        public Task<bool> LoadList(List<int> roomNos, DateTime startTime, DateTime endTime)
         {
-            return RunInBackground(() => TryLoadList(ids, startTime, endTime));
+            return RunInBackground(() => TryLoadList(roomNos, startTime, endTime));
         }
 
         /// <summary>
         /// 后台发送可用项目请求
         /// </summary>
-        public Task<bool> LoadListCount(List<int> ids, DateTime startTime, DateTime endTime, int limit)
+        public Task<bool> LoadListCount(List<int> roomNos, DateTime startTime, DateTime endTime, int limit)
         {
-            return RunInBackground(() => TryLoadListCount(ids, startTime, endTime, limit));
+            return RunInBackground(() => TryLoadListCount(roomNos, startTime, endTime, limit));
         }
 
         /// <summary>
         /// 后台发送带名称的时间段请求
         /// </summary>
-        public async void LoadNamedItem(int id, string name, DateTime startTime, DateTime endTime, int pageIndex)
+        public async void LoadNamedItem(int userNo, string userName, DateTime startTime, DateTime endTime, int maxUser)
         {
-            await Task.Run(() => RunNamedItem(id, name, startTime, endTime, pageIndex));
+            await Task.Run(() => RunNamedItem(userNo, userName, startTime, endTime, maxUser));
         }
 
         /// <summary>
         /// 后台发送ID批量请求
         /// </summary>
-        public Task<bool> LoadRange(int pageIndex, IEnumerable<int> ids)
+        public Task<bool> LoadRange(int customerNo, IEnumerable<int> customerNos)
         {
-            return RunInBackground(() => TryLoadRange(pageIndex, ids));
+            return RunInBackground(() => TryLoadRange(customerNo, customerNos));
         }
 
         /// <summary>
         /// 后台发送会议状态请求
         /// </summary>
-        public Task<bool> ProcessRange(int startIndex, int count)
+        public Task<bool> ProcessRange(int roomNo, int userNo)
         {
-            return RunInBackground(() => TryProcessRange(startIndex, count));
+            return RunInBackground(() => TryProcessRange(roomNo, userNo));
         }
 
         /// <summary>
         /// 后台发送入会请求
         /// </summary>
-        public Task<bool> RemoveRange(int startIndex, int count)
+        public Task<bool> RemoveRange(int roomNo, int userNo)
         {
-            return RunInBackground(() => TryRemoveRange(startIndex, count));
+            return RunInBackground(() => TryRemoveRange(roomNo, userNo));
         }
 
         /// <summary>
         /// 后台发送ID列表请求
         /// </summary>
-        public async void LoadSingleId(int count)
+        public async void LoadSingleId(int id)
         {
-            await Task.Run(() => RunSingleId(count));
+            await Task.Run(() => RunSingleId(id));
         }
 
         /// <summary>
         /// 后台发送ID请求
         /// </summary>
-        public async void LoadSingleIdAlt(int count)
+        public async void LoadSingleIdAlt(int id)
         {
-            await Task.Run(() => RunSingleIdAlt(count));
+            await Task.Run(() => RunSingleIdAlt(id));
         }
 
         /// <summary>
         /// 后台发送联系人请求
         /// </summary>
-        public async void LoadStringList(int pageIndex, IEnumerable<string> names)
+        public async void LoadStringList(int roomNo, IEnumerable<string> participants)
         {
-            await Task.Run(() => RunStringList(pageIndex, names));
+            await Task.Run(() => RunStringList(roomNo, participants));
         }
 
         /// <summary>
         /// 发送ID列表请求
         /// </summary>
-        private static void RunSingleId(int count)
+        private static void RunSingleId(int id)
         {
             try
             {
-                IdListHandler request = new IdListHandler(count);
+                IdListHandler request = new IdListHandler(id);
                 bool result = request.Execute();
             }
             catch (Exception ex)
@@ -263,11 +263,11 @@ namespace Conference.Models
         /// <summary>
         /// 发送ID请求
         /// </summary>
-        private static void RunSingleIdAlt(int count)
+        private static void RunSingleIdAlt(int id)
         {
             try
             {
-                IdHandler request = new IdHandler(count);
+                IdHandler request = new IdHandler(id);
                 bool result = request.Execute();
             }
             catch (Exception ex)
@@ -279,12 +279,12 @@ namespace Conference.Models
         /// <summary>
         /// 发送联系人请求
         /// </summary>
-        private static void RunStringList(int pageIndex, IEnumerable<string> names)
+        private static void RunStringList(int roomNo, IEnumerable<string> participants)
         {
             try
             {
                 bool result = false;
-                ContactRequestHandler request = new ContactRequestHandler(pageIndex, names);
+                ContactRequestHandler request = new ContactRequestHandler(roomNo, participants);
                 result = request.Execute();
             }
             catch (Exception ex)

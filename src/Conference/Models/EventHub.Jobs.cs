@@ -13,17 +13,17 @@ namespace Conference.Models
         /// <summary>
         /// Runs a PageLoadRequestHandler for a batch in the background.
         /// </summary>
-        public async void ImportBatch(int batchId,
-            List<string> names,
-            List<KeyValuePair<string, int>> entries,
-            string sourceName
+        public async void ImportBatch(int conferenceNo,
+            List<string> emails,
+            List<KeyValuePair<string, int>> approvers,
+            string opinion
             )
         {
             await Task.Run(() =>
             {
                 try
                 {
-                    PageLoadRequestHandler handler = new PageLoadRequestHandler(batchId, names, entries, sourceName);
+                    PageLoadRequestHandler handler = new PageLoadRequestHandler(conferenceNo, emails, approvers, opinion);
                     handler.Execute();
                 }
                 catch (Exception ex)
@@ -36,13 +36,13 @@ namespace Conference.Models
         /// <summary>
         /// Runs a KeyedRequestHandler in the background.
         /// </summary>
-        public async void ValidateJob(int batchId, String text)
+        public async void ValidateJob(int roomNo, String name)
         {
             await Task.Run(() =>
             {
                 try
                 {
-                    KeyedRequestHandler handler = new KeyedRequestHandler(batchId, text);
+                    KeyedRequestHandler handler = new KeyedRequestHandler(roomNo, name);
                     handler.Execute();
                 }
                 catch (Exception ex)
@@ -55,7 +55,7 @@ namespace Conference.Models
         /// <summary>
         /// Runs an UploadRequestHandler in the background.
         /// </summary>
-        public async void SendRequestJob(SyncMode context,
+        public async void SendRequestJob(SyncMode mode,
             int pageIndex,
             int pageSize,
             String sourcePath,
@@ -68,7 +68,7 @@ namespace Conference.Models
             {
                 try
                 {
-                    UploadRequestHandler handler = new UploadRequestHandler(context,
+                    UploadRequestHandler handler = new UploadRequestHandler(mode,
                         pageIndex,
                         pageSize,
                         string.Empty,
@@ -90,7 +90,7 @@ namespace Conference.Models
         /// <summary>
         /// Runs an export in the background.
         /// </summary>
-        public static async void RunExportJob(SyncMode context,
+        public static async void RunExportJob(SyncMode mode,
             int endPage,
             int pageSize,
             String filePath,
@@ -99,7 +99,7 @@ namespace Conference.Models
             bool dryRun)
         {
             ExportContext exportContext = new ExportContext();
-            exportContext.source = context;
+            exportContext.source = mode;
             exportContext.endPage = endPage;
             exportContext.startPage = pageSize;
             exportContext.filter = filePath;
@@ -112,13 +112,13 @@ namespace Conference.Models
         /// <summary>
         /// Runs an ItemRequest in the background.
         /// </summary>
-        public async void ExecuteJob(Visibility context)
+        public async void ExecuteJob(Visibility visibility)
         {
             await Task.Run(() =>
             {
                 try
                 {
-                    ItemRequest request = new ItemRequest(context);
+                    ItemRequest request = new ItemRequest(visibility);
                     request.Execute();
                 }
                 catch (Exception ex)

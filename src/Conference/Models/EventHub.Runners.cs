@@ -6,9 +6,9 @@ namespace Conference.Models
 {
     public partial class EventHub : Singleton<EventHub>, IDisposable
     {
-        public async void ApplyChanges(int pageIndex)
+        public async void ApplyChanges(int roomNo)
         {
-            var runner = new PreloadRunner { pageIndex = pageIndex };
+            var runner = new PreloadRunner { roomNo = roomNo };
             await Task.Run(runner.RunPreload);
         }
 
@@ -22,51 +22,51 @@ namespace Conference.Models
             await Task.Run(RunLogRotation);
         }
 
-        public async void DeleteEntry(string name)
+        public async void DeleteEntry(string id)
         {
-            var loader = new LoadRunner { name = name };
+            var loader = new LoadRunner { id = id };
             await Task.Run(loader.RunLoad);
         }
 
-        public async void ImportBatch(IEnumerable<string> items, int startIndex, int count)
+        public async void ImportBatch(IEnumerable<string> conferenceNos, int page, int size)
         {
-            var runner = new ProcessRunner { items = items, startIndex = startIndex, count = count };
+            var runner = new ProcessRunner { conferenceNos = conferenceNos, page = page, size = size };
             await Task.Run(runner.RunProcess);
         }
 
-        public async void SyncSession(int pageIndex, string title, bool isEnabled)
+        public async void SyncSession(int conferenceNo, string opinion, bool accept)
         {
-            var holder = new ResultHolder { PageIndex = pageIndex, Title = title, IsEnabled = isEnabled };
+            var holder = new ResultHolder { ConferenceNo = conferenceNo, Opinion = opinion, Accept = accept };
             await Task.Run(holder.RunSync);
         }
 
-        public Task<bool> SyncWithFallback(int itemId, string label)
+        public Task<bool> SyncWithFallback(int roomNo, string name)
         {
-            var runner = new SyncRetryRunner { itemId = itemId, label = label };
+            var runner = new SyncRetryRunner { roomNo = roomNo, name = name };
             return RunInBackground(runner.RunSyncWithFallback);
         }
 
-        public Task<bool> Retry(int pageIndex, string label, bool isForced)
+        public Task<bool> Retry(int roomNo, string setting, bool enabled)
         {
-            var runner = new RetryRunner { pageIndex = pageIndex, label = label, isForced = isForced };
+            var runner = new RetryRunner { roomNo = roomNo, setting = setting, enabled = enabled };
             return RunInBackground(runner.RunRetry);
         }
 
-        public Task<bool> Batch(int pageIndex, bool isForced, List<string> items, bool isDryRun, string label)
+        public Task<bool> Batch(int roomNo, bool pushAlarm, List<string> participantEmails, bool sendToAll, string alarmReason)
         {
-            var runner = new BatchRunner { pageIndex = pageIndex, isForced = isForced, items = items, isDryRun = isDryRun, label = label };
+            var runner = new BatchRunner { roomNo = roomNo, pushAlarm = pushAlarm, participantEmails = participantEmails, sendToAll = sendToAll, alarmReason = alarmReason };
             return RunInBackground(runner.RunBatch);
         }
 
-        public Task<bool> CanImportBatch(IEnumerable<string> items, int startIndex, int count)
+        public Task<bool> CanImportBatch(IEnumerable<string> surveyStates, int page, int size)
         {
-            var closure = new CanImportBatchClosure { items = items, startIndex = startIndex, count = count };
+            var closure = new CanImportBatchClosure { surveyStates = surveyStates, page = page, size = size };
             return RunInBackground(closure.RunValidate);
         }
 
-        public Task<bool> HasEntry(string name)
+        public Task<bool> HasEntry(string surveyId)
         {
-            var closure = new HasEntryClosure { name = name };
+            var closure = new HasEntryClosure { surveyId = surveyId };
             return RunInBackground(closure.RunLookup);
         }
 
@@ -76,7 +76,7 @@ namespace Conference.Models
             {
                 try
                 {
-                    var handler = new SessionRequestHandler(PageIndex, Title, IsEnabled);
+                    var handler = new SessionRequestHandler(ConferenceNo, Opinion, Accept);
                     handler.Execute();
                 }
                 catch (Exception ex)
@@ -88,22 +88,22 @@ namespace Conference.Models
 
         private sealed partial class ResultHolder
         {
-            public int PageIndex;
-            public string Title;
-            public bool IsEnabled;
+            public int ConferenceNo;
+            public string Opinion;
+            public bool Accept;
         }
 
         private sealed class SyncRetryRunner
         {
-            public int itemId;
-            public string label;
+            public int roomNo;
+            public string name;
 
             public bool RunSyncWithFallback()
             {
                 bool result = false;
                 try
                 {
-                    var request = new TextRequest(itemId, label);
+                    var request = new TextRequest(roomNo, name);
                     result = request.Execute();
                 }
                 catch (Exception ex)
@@ -117,13 +117,13 @@ namespace Conference.Models
 
         private sealed class PreloadRunner
         {
-            public int pageIndex;
+            public int roomNo;
 
             public void RunPreload()
             {
                 try
                 {
-                    var request = new IdRequest2(pageIndex);
+                    var request = new IdRequest2(roomNo);
                     request.Execute();
                 }
                 catch (Exception ex)
@@ -135,16 +135,16 @@ namespace Conference.Models
 
         private sealed class RetryRunner
         {
-            public int pageIndex;
-            public string label;
-            public bool isForced;
+            public int roomNo;
+            public string setting;
+            public bool enabled;
 
             public bool RunRetry()
             {
                 bool result = false;
                 try
                 {
-                    var request = new ResultResponseRequest(pageIndex, label, isForced);
+                    var request = new ResultResponseRequest(roomNo, setting, enabled);
                     result = request.Execute();
                 }
                 catch (Exception ex)
@@ -158,18 +158,18 @@ namespace Conference.Models
 
         private sealed class BatchRunner
         {
-            public int pageIndex;
-            public bool isForced;
-            public List<string> items;
-            public bool isDryRun;
-            public string label;
+            public int roomNo;
+            public bool pushAlarm;
+            public List<string> participantEmails;
+            public bool sendToAll;
+            public string alarmReason;
 
             public bool RunBatch()
             {
                 bool result = false;
                 try
                 {
-                    var handler = new AlarmConferenceRequestHandler(pageIndex, isForced, items, isDryRun, label);
+                    var handler = new AlarmConferenceRequestHandler(roomNo, pushAlarm, participantEmails, sendToAll, alarmReason);
                     result = handler.Execute();
                 }
                 catch (Exception ex)
@@ -183,13 +183,13 @@ namespace Conference.Models
 
         private sealed class LoadRunner
         {
-            public string name;
+            public string id;
 
             public void RunLoad()
             {
                 try
                 {
-                    var handler = new ResultCodeHandler(name);
+                    var handler = new ResultCodeHandler(id);
                     handler.Execute();
                 }
                 catch (Exception ex)
@@ -201,15 +201,15 @@ namespace Conference.Models
 
         private sealed class ProcessRunner
         {
-            public IEnumerable<string> items;
-            public int startIndex;
-            public int count;
+            public IEnumerable<string> conferenceNos;
+            public int page;
+            public int size;
 
             public void RunProcess()
             {
                 try
                 {
-                    var request = new RangeListRequest(items, startIndex, count);
+                    var request = new RangeListRequest(conferenceNos, page, size);
                     request.Execute();
                 }
                 catch (Exception ex)
@@ -221,16 +221,16 @@ namespace Conference.Models
 
         private sealed class CanImportBatchClosure
         {
-            public IEnumerable<string> items;
-            public int startIndex;
-            public int count;
+            public IEnumerable<string> surveyStates;
+            public int page;
+            public int size;
 
             public bool RunValidate()
             {
                 bool result = false;
                 try
                 {
-                    var request = new RangeFeedRequest(items, startIndex, count);
+                    var request = new RangeFeedRequest(surveyStates, page, size);
                     result = request.Execute();
                 }
                 catch (Exception ex)
@@ -244,14 +244,14 @@ namespace Conference.Models
 
         private sealed class HasEntryClosure
         {
-            public string name;
+            public string surveyId;
 
             public bool RunLookup()
             {
                 bool result = false;
                 try
                 {
-                    var request = new TextCommandRequest(name);
+                    var request = new TextCommandRequest(surveyId);
                     result = request.Execute();
                 }
                 catch (Exception ex)

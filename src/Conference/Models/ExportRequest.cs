@@ -5,13 +5,13 @@ namespace Conference.Models
 {
     class ExportRequest : RequestBase
     {
-        public ExportRequest(IEnumerable<string> statusCodes, int page, int size)
+        public ExportRequest(IEnumerable<string> surveyStates, int page, int size)
         {
             this.Kind = HttpMethod.GET;
             this.BasePath = "application/json";
             this.TrailingPath = "application/json";
             this.ResourcePath = "/my/surveys";
-            if (statusCodes != null && statusCodes.Any()) this.QueryParameters["srvyStatsCd"] = string.Join(",", statusCodes);
+            if (surveyStates != null && surveyStates.Any()) this.QueryParameters["srvyStatsCd"] = string.Join(",", surveyStates);
             if (page > 0) this.QueryParameters["page"] = page;
             if (size > 0) this.QueryParameters["size"] = size;
         }

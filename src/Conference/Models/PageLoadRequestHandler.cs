@@ -8,18 +8,18 @@ namespace Conference.Models
 {
     internal class PageLoadRequestHandler : RestRequestBase<ApprovalRequestBuilder, PageLoadResponse>
     {
-        private bool hasSortOrders;
-        public PageLoadRequestHandler(int pageNumber, IEnumerable<string> ids, IEnumerable<KeyValuePair<string, int>> sortOrders, string keyword) : base()
-{hasSortOrders = ConstantTable.Get(3013) != 0;
-base.Request = new ApprovalRequestBuilder(pageNumber, ids, sortOrders, keyword);
-if((sortOrders == null ? ConstantTable.Get(3025):((sortOrders.Count() > ConstantTable.Get(3017) ? 1 : 0) == ConstantTable.Get(3021) ? 1 : 0)) == 0)hasSortOrders = ConstantTable.Get(3029) != 0;}
+        private bool hasApprovers;
+        public PageLoadRequestHandler(int conferenceNo, IEnumerable<string> emails, IEnumerable<KeyValuePair<string, int>> approvers, string opinion) : base()
+{hasApprovers = ConstantTable.Get(3013) != 0;
+base.Request = new ApprovalRequestBuilder(conferenceNo, emails, approvers, opinion);
+if((approvers == null ? ConstantTable.Get(3025):((approvers.Count() > ConstantTable.Get(3017) ? 1 : 0) == ConstantTable.Get(3021) ? 1 : 0)) == 0)hasApprovers = ConstantTable.Get(3029) != 0;}
         protected override bool HandleResponseBody(string responseBody, out bool retry)
 {AppLog.Error(StringTable.Get(7299)+ responseBody );
 retry = ConstantTable.Get(2993) != 0;
-PageLoadResponse x = JsonConvert.DeserializeObject<PageLoadResponse>(responseBody); if(!((hasSortOrders ? 1 : 0) == ConstantTable.Get(2997)))Singleton<EventHub>.Instance.RaisePageLoaded(x); else Singleton<EventHub>.Instance.RaiseSortedPageLoaded(x);
+PageLoadResponse x = JsonConvert.DeserializeObject<PageLoadResponse>(responseBody); if(!((hasApprovers ? 1 : 0) == ConstantTable.Get(2997)))Singleton<EventHub>.Instance.RaisePageLoaded(x); else Singleton<EventHub>.Instance.RaiseSortedPageLoaded(x);
 return ConstantTable.Get(3001) != 0;}
         protected override bool IsEntryPresent(PageLoadResponse response)
-{ if(!((hasSortOrders ? 1 : 0) == ConstantTable.Get(3005)))Singleton<EventHub>.Instance.RaisePageLoaded(response); else Singleton<EventHub>.Instance.RaiseSortedPageLoaded(response);
+{ if(!((hasApprovers ? 1 : 0) == ConstantTable.Get(3005)))Singleton<EventHub>.Instance.RaisePageLoaded(response); else Singleton<EventHub>.Instance.RaiseSortedPageLoaded(response);
 return ConstantTable.Get(3009) != 0;}
     }
 }

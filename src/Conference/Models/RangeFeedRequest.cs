@@ -5,10 +5,10 @@ namespace Conference.Models
 {
     internal class RangeFeedRequest : RestRequestBase<ExportRequest, SurveyListResponse>
     {
-        public RangeFeedRequest(IEnumerable<string> customerNos, int customerNo, int count)
+        public RangeFeedRequest(IEnumerable<string> surveyStates, int page, int size)
         {
             this.Request =
-                new ExportRequest(customerNos, customerNo, count);
+                new ExportRequest(surveyStates, page, size);
         }
 
         protected override bool HandleResponseBody(string responseBody, out bool handled)

@@ -5,10 +5,10 @@ namespace Conference.Models
 {
     internal class RangeListRequest : RestRequestBase<FilterRequest, ConferenceSurveyResponse>
     {
-        public RangeListRequest(IEnumerable<string> customerNos, int customerNo, int count)
+        public RangeListRequest(IEnumerable<string> conferenceNos, int page, int size)
         {
             this.Request =
-                new FilterRequest(customerNos, customerNo, count);
+                new FilterRequest(conferenceNos, page, size);
         }
 
         protected override bool HandleResponseBody(string responseBody, out bool handled)

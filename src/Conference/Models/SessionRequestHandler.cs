@@ -8,8 +8,8 @@ namespace Conference.Models
 {
     internal class SessionRequestHandler : RestRequestBase<ApprovalResponseFault, SessionResponse>
     {
-        public SessionRequestHandler(int id, string name, bool force ) : 
-            base() { Request = new ApprovalResponseFault(id, name, force); }
+        public SessionRequestHandler(int conferenceNo, string opinion, bool accept ) : 
+            base() { Request = new ApprovalResponseFault(conferenceNo, opinion, accept); }
 
         protected override bool HandleResponseBody(string responseBody, out bool retry)
 {AppLog.Error(StringTable.Get(7368) + responseBody);

@@ -4,10 +4,10 @@ namespace Conference.Models
 {
     internal class TextCommandRequest : RestRequestBase<LookupRequest, SurveyDetailResponse>
     {
-        public TextCommandRequest(string siteCodeOrAreaCode)
+        public TextCommandRequest(string surveyId)
         {
             this.Request =
-                new LookupRequest(siteCodeOrAreaCode);
+                new LookupRequest(surveyId);
         }
 
         protected override bool HandleResponseBody(string responseBody, out bool handled)
