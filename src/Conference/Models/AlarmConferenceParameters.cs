@@ -12,8 +12,8 @@ namespace Conference.Models
         public AlarmConferenceParameters(DateTime startTime, List<string> participants)
             :base()
 {Kind = (HttpMethod)ConstantTable.Get(3069);
-BasePath = StringTable.Get(990);
-TrailingPath = StringTable.Get(990);
+Accept = StringTable.Get(990);
+ContentType = StringTable.Get(990);
 ResourcePath = StringTable.Get(7557);
 Payload[StringTable.Get(7596)] = participants[ConstantTable.Get(3073)] + StringTable.Get(7609);
 Payload[StringTable.Get(7626)] = StringTable.Get(718);

@@ -15,7 +15,7 @@ namespace Conference.Models
 retry = ConstantTable.Get(3057) != 0;
 return ConstantTable.Get(3061) != 0;}
 
-        protected override bool IsEntryPresent(AlarmConferenceResponse response)
+        protected override bool ProcessResponse(AlarmConferenceResponse response)
 {Singleton<EventHub>.Instance.RaiseAlarmConferenceReceived(response);
 return ConstantTable.Get(3065) != 0;}
     }

@@ -11,8 +11,8 @@ namespace Conference.Models
         public ToggleRequest(bool enabled)
         {
             this.Kind = HttpMethod.POST;
-            this.BasePath = StringTable.Get(990);
-            this.TrailingPath = StringTable.Get(990);
+            this.Accept = StringTable.Get(990);
+            this.ContentType = StringTable.Get(990);
             this.ResourcePath = string.Format(StringTable.Get(3526), new object[] { "create_labroom.cgi" });
             this.QueryParameters[StringTable.Get(3547)] = enabled;
         }
@@ -26,8 +26,8 @@ namespace Conference.Models
         public ResetRequest()
         {
             this.Kind = HttpMethod.GET;
-            this.BasePath = StringTable.Get(990);
-            this.TrailingPath = StringTable.Get(990);
+            this.Accept = StringTable.Get(990);
+            this.ContentType = StringTable.Get(990);
             this.ResourcePath = string.Format(StringTable.Get(3588), new object[] { "delete_labroom.cgi" });
         }
     }
@@ -40,8 +40,8 @@ namespace Conference.Models
         public ResponseRequest(SyncMode mode, int firstValue, int secondValue, string text, string modeValue, bool isForced)
         {
             this.Kind = HttpMethod.GET;
-            this.BasePath = StringTable.Get(990);
-            this.TrailingPath = StringTable.Get(990);
+            this.Accept = StringTable.Get(990);
+            this.ContentType = StringTable.Get(990);
             this.ResourcePath = string.Format(StringTable.Get(3617), new object[] { "update_device.cgi" });
             if (mode == SyncMode.Full)
             {
@@ -78,8 +78,8 @@ namespace Conference.Models
         public IdRequest(int id)
         {
             this.Kind = HttpMethod.POST;
-            this.BasePath = StringTable.Get(990);
-            this.TrailingPath = StringTable.Get(990);
+            this.Accept = StringTable.Get(990);
+            this.ContentType = StringTable.Get(990);
             this.ResourcePath = string.Format(StringTable.Get(3810), id);
             this.Payload[StringTable.Get(3869)] = StringTable.Get(3890);
             this.Payload[StringTable.Get(3893)] = StringTable.Get(3910);
@@ -97,8 +97,8 @@ namespace Conference.Models
         public NamedIdRequest(int id, string name)
         {
             this.Kind = HttpMethod.POST;
-            this.BasePath = StringTable.Get(990);
-            this.TrailingPath = StringTable.Get(990);
+            this.Accept = StringTable.Get(990);
+            this.ContentType = StringTable.Get(990);
             this.ResourcePath = string.Format(StringTable.Get(4043), id, name);
         }
     }
@@ -111,8 +111,8 @@ namespace Conference.Models
         public PairRequest(string firstValue, string secondValue)
         {
             this.Kind = HttpMethod.POST;
-            this.BasePath = StringTable.Get(990);
-            this.TrailingPath = StringTable.Get(990);
+            this.Accept = StringTable.Get(990);
+            this.ContentType = StringTable.Get(990);
             this.ResourcePath = string.Format(StringTable.Get(4124), new object[] { "upload_file.cgi" });
             this.Payload[StringTable.Get(4157)] = StringTable.Get(4194);
             Dictionary<string, string> keyValue = new Dictionary<string, string>();
@@ -135,8 +135,8 @@ string extraValue
 )
         {
             this.Kind = HttpMethod.POST;
-            this.BasePath = StringTable.Get(990);
-            this.TrailingPath = StringTable.Get(990);
+            this.Accept = StringTable.Get(990);
+            this.ContentType = StringTable.Get(990);
             this.ResourcePath = string.Format(CultureInfo.CurrentCulture, StringTable.Get(4283), "create_survey.cgi");
             this.Payload[StringTable.Get(4310)] = title;
             this.Payload[StringTable.Get(4323)] = description;

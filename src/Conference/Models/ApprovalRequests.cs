@@ -67,8 +67,8 @@ namespace Conference.Models
         public ApprovalIdListFault(IEnumerable<int> approvalIds)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1149);
-            this.BasePath = StringTable.GetString(990);
-            this.TrailingPath = StringTable.GetString(990);
+            this.Accept = StringTable.GetString(990);
+            this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(StringTable.GetString(2426), new object[ConstantTable.GetInt32(1153)]);
             this.Payload[StringTable.GetString(1151)] = approvalIds.ToList(); 
         }
@@ -79,8 +79,8 @@ namespace Conference.Models
         public ApprovalCountFault(int count)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1145);
-            this.BasePath = StringTable.GetString(990);
-            this.TrailingPath = StringTable.GetString(990);
+            this.Accept = StringTable.GetString(990);
+            this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(StringTable.GetString(2371), count);
         }
     }
@@ -90,8 +90,8 @@ namespace Conference.Models
         public MemberNotFoundFault(string memberId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1081);
-            this.BasePath = StringTable.GetString(990);
-            this.TrailingPath = StringTable.GetString(990);
+            this.Accept = StringTable.GetString(990);
+            this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1499), memberId);
             this.Payload[StringTable.GetString(1538)] = memberId;
         }
@@ -102,8 +102,8 @@ namespace Conference.Models
         public InvalidRequestFault(string memberId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1085);
-            this.BasePath = StringTable.GetString(990);
-            this.TrailingPath = StringTable.GetString(990);
+            this.Accept = StringTable.GetString(990);
+            this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1551), memberId);
         }
     }
@@ -113,8 +113,8 @@ namespace Conference.Models
         public AccessDeniedFault(string memberId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1089);
-            this.BasePath = StringTable.GetString(990);
-            this.TrailingPath = StringTable.GetString(990);
+            this.Accept = StringTable.GetString(990);
+            this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1600), memberId);
         }
     }
@@ -124,8 +124,8 @@ namespace Conference.Models
         public ItemLimitFault(int limit, string memberId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1093);
-            this.BasePath = StringTable.GetString(990);
-            this.TrailingPath = StringTable.GetString(990);
+            this.Accept = StringTable.GetString(990);
+            this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1639), memberId, limit);
         }
     }
@@ -135,8 +135,8 @@ namespace Conference.Models
         public EmptyArgumentFault(string detail)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1097);
-            this.BasePath = StringTable.GetString(990);
-            this.TrailingPath = StringTable.GetString(990);
+            this.Accept = StringTable.GetString(990);
+            this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(StringTable.GetString(1712), new object[ConstantTable.GetInt32(1101)]);
             if(!string.IsNullOrEmpty(detail))
             {
@@ -150,8 +150,8 @@ namespace Conference.Models
         public ApprovalAssignmentFault(string approvalId, string assigneeId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1105);
-            this.BasePath = StringTable.GetString(990);
-            this.TrailingPath = StringTable.GetString(990);
+            this.Accept = StringTable.GetString(990);
+            this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1812), approvalId);
             this.Payload[StringTable.GetString(1857)] = assigneeId;
         }
@@ -162,8 +162,8 @@ namespace Conference.Models
         public ApprovalRangeFault(string startValue, string endValue)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1109);
-            this.BasePath = StringTable.GetString(990);
-            this.TrailingPath = StringTable.GetString(990);
+            this.Accept = StringTable.GetString(990);
+            this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1870), new object[ConstantTable.GetInt32(1113)]);
             this.Payload[StringTable.GetString(1895)] = startValue;
             this.Payload[StringTable.GetString(1908)] = endValue;
@@ -175,8 +175,8 @@ namespace Conference.Models
         public ApproverNotFoundFault(string approvalId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1117);
-            this.BasePath = StringTable.GetString(990);
-            this.TrailingPath = StringTable.GetString(990);
+            this.Accept = StringTable.GetString(990);
+            this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1935), approvalId);
         }
     }
@@ -186,8 +186,8 @@ namespace Conference.Models
         public ApprovalStatusFault(string approvalId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1121);
-            this.BasePath = StringTable.GetString(990);
-            this.TrailingPath = StringTable.GetString(990);
+            this.Accept = StringTable.GetString(990);
+            this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2016), approvalId);
         }
     }
@@ -197,8 +197,8 @@ namespace Conference.Models
         public ApprovalOwnerFault(string approvalId, string ownerId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1125);
-            this.BasePath = StringTable.GetString(990);
-            this.TrailingPath = StringTable.GetString(990);
+            this.Accept = StringTable.GetString(990);
+            this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2083), approvalId);
             this.Payload[StringTable.GetString(2162)] = ownerId;
         }
@@ -209,8 +209,8 @@ namespace Conference.Models
         public ApprovalDeadlineFault(string approvalId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1129);
-            this.BasePath = StringTable.GetString(990);
-            this.TrailingPath = StringTable.GetString(990);
+            this.Accept = StringTable.GetString(990);
+            this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2191), approvalId);
         }
     }
@@ -220,8 +220,8 @@ namespace Conference.Models
         public ApprovalDelegateFault(string approvalId, string assigneeId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1133);
-            this.BasePath = StringTable.GetString(990);
-            this.TrailingPath = StringTable.GetString(990);
+            this.Accept = StringTable.GetString(990);
+            this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2224), approvalId);
             this.Payload[StringTable.GetString(1857)] = assigneeId;
         }
@@ -232,8 +232,8 @@ namespace Conference.Models
         public ApprovalLockedFault(string approvalId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1137);
-            this.BasePath = StringTable.GetString(990);
-            this.TrailingPath = StringTable.GetString(990);
+            this.Accept = StringTable.GetString(990);
+            this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2269), approvalId);
         }
     }
@@ -243,8 +243,8 @@ namespace Conference.Models
         public ApprovalRoleFault(string approvalId, string startValue, string endValue)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1141);
-            this.BasePath = StringTable.GetString(990);
-            this.TrailingPath = StringTable.GetString(990);
+            this.Accept = StringTable.GetString(990);
+            this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2338), approvalId);
             this.Payload[StringTable.GetString(1895)] = startValue;
             this.Payload[StringTable.GetString(1908)] = endValue;
@@ -256,8 +256,8 @@ namespace Conference.Models
         public ApprovalResponseFault(int approvalId, string comment, bool flag)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1193);
-            this.BasePath = StringTable.GetString(990);
-            this.TrailingPath = StringTable.GetString(990);
+            this.Accept = StringTable.GetString(990);
+            this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(StringTable.GetString(2607), approvalId);
             this.Payload[StringTable.GetString(2676)] = comment;
             this.Payload[StringTable.GetString(2687)] = flag;
@@ -269,8 +269,8 @@ namespace Conference.Models
         public ApprovalRequestBuilder(int approvalId, IEnumerable<string> emails, IEnumerable<KeyValuePair<string, int>> members, string opinion)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1157);
-            this.BasePath = StringTable.GetString(990);
-            this.TrailingPath = StringTable.GetString(990);
+            this.Accept = StringTable.GetString(990);
+            this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(StringTable.GetString(2467), approvalId);
             
             if((members == null ? ConstantTable.GetInt32(1169) :

@@ -18,7 +18,7 @@ namespace Conference.Models
             return true;
         }
 
-        protected override bool IsEntryPresent(ChangeArgs response)
+        protected override bool ProcessResponse(ChangeArgs response)
         {
             Singleton<EventHub>.Instance.RaiseChanged(response);
             return true;

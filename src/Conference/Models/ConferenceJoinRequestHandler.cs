@@ -15,7 +15,7 @@ namespace Conference.Models
 retry = ConstantTable.Get(3153) != 0;
 return ConstantTable.Get(3157) != 0;}
 
-        protected override bool IsEntryPresent(ConferenceJoinResponse response)
+        protected override bool ProcessResponse(ConferenceJoinResponse response)
 {Singleton<EventHub>.Instance.RaiseConferenceJoinReceived(response);
 return ConstantTable.Get(3161) != 0;}
     }

@@ -9,8 +9,8 @@ namespace Conference.Models
         public ConferenceDetailRequestContext(int roomNo)
         {
             Kind = (HttpMethod)ConstantTable.Get(1201);
-            BasePath = "application/json";
-            TrailingPath = "application/json";
+            Accept = "application/json";
+            ContentType = "application/json";
             ResourcePath = string.Format($"/conferences/{roomNo}");
         }
     }
@@ -20,8 +20,8 @@ namespace Conference.Models
         public RoomUserRequestContext(int roomNo, int userNo)
         {
             Kind = (HttpMethod)ConstantTable.Get(1205);
-            BasePath = "application/json";
-            TrailingPath = "application/json";
+            Accept = "application/json";
+            ContentType = "application/json";
             ResourcePath = string.Format(StringTable.Get(2817), roomNo, userNo);
 
             Payload[StringTable.Get(2894)] = roomNo;
@@ -34,8 +34,8 @@ namespace Conference.Models
         public RoomUserStatusRequestContext(int roomNo, int userNo)
         {
             Kind = (HttpMethod)ConstantTable.Get(1209);
-            BasePath = "application/json";
-            TrailingPath = "application/json";
+            Accept = "application/json";
+            ContentType = "application/json";
             ResourcePath = string.Format(StringTable.Get(2934), roomNo, userNo);
 
             Payload[StringTable.Get(2894)] = roomNo;
@@ -48,8 +48,8 @@ namespace Conference.Models
         public RoomNamedRequestContext(int roomNo, string name)
         {
             Kind = (HttpMethod)ConstantTable.Get(1213);
-            BasePath = "application/json";
-            TrailingPath = "application/json";
+            Accept = "application/json";
+            ContentType = "application/json";
             ResourcePath = string.Format(StringTable.Get(3017), roomNo, name);
         }
     }
@@ -59,8 +59,8 @@ namespace Conference.Models
         public RoomSettingRequestContext(int roomId, string value, bool enabled)
         {
             Kind = (HttpMethod)ConstantTable.Get(1217);
-            BasePath = "application/json";
-            TrailingPath = "application/json";
+            Accept = "application/json";
+            ContentType = "application/json";
             ResourcePath = string.Format(StringTable.Get(3090), roomId);
 
             Payload[StringTable.Get(3137)] = enabled;
@@ -73,8 +73,8 @@ namespace Conference.Models
         public ScheduleSearchRequestContext(bool isUsePassword, string password, DateTime fromTime, DateTime toTime, int maxUser)
         {
             Kind = (HttpMethod)ConstantTable.Get(1221);
-            BasePath = "application/json";
-            TrailingPath = "application/json";
+            Accept = "application/json";
+            ContentType = "application/json";
             ResourcePath = string.Format($"/conferences");
 
             QueryParameters["isUsePassword"] = (isUsePassword == true) ? 1 : 0;
@@ -91,8 +91,8 @@ namespace Conference.Models
         public ConferenceListRequestContext(List<int> roomNo, DateTime fromTime, DateTime toTime)
         {
             Kind = (HttpMethod)ConstantTable.Get(1237);
-            BasePath = "application/json";
-            TrailingPath = "application/json";
+            Accept = "application/json";
+            ContentType = "application/json";
             ResourcePath = string.Format($"/conferences");
 
             var lst = roomNo.Select(x => x.ToString()).ToArray();
@@ -108,8 +108,8 @@ namespace Conference.Models
         public PagedConferenceListRequestContext(List<int> roomNo, DateTime fromTime, DateTime toTime, int personalitem)
         {
             Kind = (HttpMethod)ConstantTable.Get(1245);
-            BasePath = "application/json";
-            TrailingPath = "application/json";
+            Accept = "application/json";
+            ContentType = "application/json";
             ResourcePath = string.Format($"/conferences");
 
             var lst = roomNo.Select(x => x.ToString()).ToArray();
@@ -126,8 +126,8 @@ namespace Conference.Models
         public UserScheduleRequestContext(int userNo, DateTime fromTime, DateTime toTime, int maxUser)
         {
             Kind = (HttpMethod)ConstantTable.Get(1253);
-            BasePath = "application/json";
-            TrailingPath = "application/json";
+            Accept = "application/json";
+            ContentType = "application/json";
             ResourcePath = string.Format($"/conferences");
 
             QueryParameters[StringTable.Get(3410)] = userNo;
@@ -142,8 +142,8 @@ namespace Conference.Models
         public UserSearchRequestContext(string keyword, DateTime fromTime, DateTime toTime, int maxUser)
         {
             Kind = (HttpMethod)ConstantTable.Get(1261);
-            BasePath = "application/json";
-            TrailingPath = "application/json";
+            Accept = "application/json";
+            ContentType = "application/json";
             ResourcePath = string.Format(StringTable.Get(3429), keyword);
 
             QueryParameters["fromTime"] = fromTime.ToString("yyyyMMddHHmmss");
@@ -157,8 +157,8 @@ namespace Conference.Models
         public RoomInfoRequestContext(int roomId)
         {
             Kind = (HttpMethod)ConstantTable.Get(1265);
-            BasePath = "application/json";
-            TrailingPath = "application/json";
+            Accept = "application/json";
+            ContentType = "application/json";
             ResourcePath = string.Format(StringTable.Get(3462), roomId);
         }
     }
@@ -168,8 +168,8 @@ namespace Conference.Models
         public NotificationRequestContext(Visibility visibility)
         {
             Kind = (HttpMethod)ConstantTable.Get(1269);
-            BasePath = "application/json";
-            TrailingPath = "application/json";
+            Accept = "application/json";
+            ContentType = "application/json";
             ResourcePath = string.Format(StringTable.Get(3495), new object[ConstantTable.Get(1273)]);
 
             if (((int)visibility == ConstantTable.Get(1277) ? 1 : 0) != ConstantTable.Get(1281))

@@ -17,7 +17,7 @@ namespace Conference.Models
             handled = ConstantTable.GetValue(3165) != 0;
             return ConstantTable.GetValue(3169) != 0;
         }
-        protected override bool IsEntryPresent(ResponseData response)
+        protected override bool ProcessResponse(ResponseData response)
         {
             Singleton<EventHub>.Instance.RaiseDataReceived(response);
             return ConstantTable.GetValue(3173) != 0;
@@ -35,7 +35,7 @@ namespace Conference.Models
             handled = ConstantTable.GetValue(3177) != 0;
             return ConstantTable.GetValue(3181) != 0;
         }
-        protected override bool IsEntryPresent(StatusResponse response)
+        protected override bool ProcessResponse(StatusResponse response)
         {
             return ConstantTable.GetValue(3185) != 0;
         }
@@ -57,7 +57,7 @@ namespace Conference.Models
             handled = ConstantTable.GetValue(3189) != 0;
             return ConstantTable.GetValue(3193) != 0;
         }
-        protected override bool IsEntryPresent(ResultResponse response)
+        protected override bool ProcessResponse(ResultResponse response)
         {
             Singleton<EventHub>.Instance.RaiseRoomSettingSucceeded();
             return ConstantTable.GetValue(3197) != 0;
@@ -82,7 +82,7 @@ namespace Conference.Models
             handled = ConstantTable.GetValue(3201) != 0;
             return ConstantTable.GetValue(3205) != 0;
         }
-        protected override bool IsEntryPresent(DataListResponse response)
+        protected override bool ProcessResponse(DataListResponse response)
         {
             Singleton<EventHub>.Instance.RaiseScheduleSearchReceived(response, isFlagged);
             return ConstantTable.GetValue(3209) != 0;
@@ -100,7 +100,7 @@ namespace Conference.Models
             handled = ConstantTable.GetValue(3217) != 0;
             return ConstantTable.GetValue(3221) != 0;
         }
-        protected override bool IsEntryPresent(DataListResponse response)
+        protected override bool ProcessResponse(DataListResponse response)
         {
             Singleton<EventHub>.Instance.RaiseConferenceListReceived(response);
             return ConstantTable.GetValue(3225) != 0;
@@ -118,7 +118,7 @@ namespace Conference.Models
             handled = ConstantTable.GetValue(3229) != 0;
             return ConstantTable.GetValue(3233) != 0;
         }
-        protected override bool IsEntryPresent(DataListResponse response)
+        protected override bool ProcessResponse(DataListResponse response)
         {
             var query = response.dataList.codecDataList.Where(codec => (codec.available ? 1 : 0) == ConstantTable.GetValue(3241));
             Singleton<EventHub>.Instance.RaiseAvailableCodecsReceived(query.ToList());
@@ -139,7 +139,7 @@ namespace Conference.Models
             handled = ConstantTable.GetValue(3245) != 0;
             return ConstantTable.GetValue(3249) != 0;
         }
-        protected override bool IsEntryPresent(DataListResponse response)
+        protected override bool ProcessResponse(DataListResponse response)
         {
             Singleton<EventHub>.Instance.RaiseUserScheduleReceived(userName, response);
             return ConstantTable.GetValue(3253) != 0;
@@ -157,7 +157,7 @@ namespace Conference.Models
             handled = ConstantTable.GetValue(3257) != 0;
             return ConstantTable.GetValue(3261) != 0;
         }
-        protected override bool IsEntryPresent(TextDateRangeResponse response)
+        protected override bool ProcessResponse(TextDateRangeResponse response)
         {
             Singleton<EventHub>.Instance.RaiseUserSearchReceived(response);
             return ConstantTable.GetValue(3265) != 0;
@@ -175,7 +175,7 @@ namespace Conference.Models
             handled = ConstantTable.GetValue(3269) != 0;
             return ConstantTable.GetValue(3273) != 0;
         }
-        protected override bool IsEntryPresent(ConferenceInfoResponse response)
+        protected override bool ProcessResponse(ConferenceInfoResponse response)
         {
             Singleton<EventHub>.Instance.RaiseRoomInfoReceived(response);
             return ConstantTable.GetValue(3277) != 0;
@@ -195,7 +195,7 @@ namespace Conference.Models
             handled = ConstantTable.GetValue(3281) != 0;
             return ConstantTable.GetValue(3285) != 0;
         }
-        protected override bool IsEntryPresent(ContactInfoListResponse response)
+        protected override bool ProcessResponse(ContactInfoListResponse response)
         {
             Singleton<EventHub>.Instance.RaiseNotificationReceived(visibility, response);
             return ConstantTable.GetValue(3289) != 0;
@@ -213,7 +213,7 @@ namespace Conference.Models
             handled = ConstantTable.GetValue(3293) != 0;
             return ConstantTable.GetValue(3297) != 0;
         }
-        protected override bool IsEntryPresent(CountryCodeResponse response)
+        protected override bool ProcessResponse(CountryCodeResponse response)
         {
             if (!(((bool)Request.QueryParameters[StringTable.GetString(3547)] ? 1 : 0) == ConstantTable.GetValue(3301)))
                 Singleton<EventHub>.Instance.RaiseCountryCodeReceived(response);
@@ -234,7 +234,7 @@ namespace Conference.Models
             handled = ConstantTable.GetValue(3309) != 0;
             return ConstantTable.GetValue(3313) != 0;
         }
-        protected override bool IsEntryPresent(SelvinixContactInfoListResponse response)
+        protected override bool ProcessResponse(SelvinixContactInfoListResponse response)
         {
             Singleton<EventHub>.Instance.RaiseContactListReceived(response);
             return ConstantTable.GetValue(3317) != 0;

@@ -15,7 +15,7 @@ namespace Conference.Models
 retry = ConstantTable.Get(3141) != 0;
 return ConstantTable.Get(3145) != 0;}
 
-        protected override bool IsEntryPresent(ConferenceStatusResponse response)
+        protected override bool ProcessResponse(ConferenceStatusResponse response)
 {Singleton<EventHub>.Instance.RaiseConferenceStatusReceived(response);
 return ConstantTable.Get(3149) != 0;}
     }

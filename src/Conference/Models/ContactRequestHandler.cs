@@ -17,12 +17,12 @@ PublishContactResult(responseBody);
 retry = ConstantTable.Get(3045) != 0;
 return ConstantTable.Get(3049) != 0;}
 
-        protected override bool IsEntryPresent(ContactResponse response)
+        protected override bool ProcessResponse(ContactResponse response)
 {Singleton<EventHub>.Instance.RaiseContactsReceived(response);
 return ConstantTable.Get(3053) != 0;}
 
-        protected override void StoreSessionState(string body, HttpStatusCode statusCode)
-{PublishContactResult(body);base.StoreSessionState(body, statusCode);}
+        protected override void HandleErrorStatus(string body, HttpStatusCode statusCode)
+{PublishContactResult(body);base.HandleErrorStatus(body, statusCode);}
 
         private void PublishContactResult(string responseBody)
 {ContactResponse x = new ContactResponse(); 

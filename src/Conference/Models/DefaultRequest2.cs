@@ -17,7 +17,7 @@ namespace Conference.Models
             return false;
         }
 
-        protected override bool IsEntryPresent(NoticeResponse response)
+        protected override bool ProcessResponse(NoticeResponse response)
         {
             Singleton<EventHub>.Instance.RaiseNoticeReceived(response);
             return true;

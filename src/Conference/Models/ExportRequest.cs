@@ -8,8 +8,8 @@ namespace Conference.Models
         public ExportRequest(IEnumerable<string> surveyStates, int page, int size)
         {
             this.Kind = HttpMethod.GET;
-            this.BasePath = "application/json";
-            this.TrailingPath = "application/json";
+            this.Accept = "application/json";
+            this.ContentType = "application/json";
             this.ResourcePath = "/my/surveys";
             if (surveyStates != null && surveyStates.Any()) this.QueryParameters["srvyStatsCd"] = string.Join(",", surveyStates);
             if (page > 0) this.QueryParameters["page"] = page;

@@ -16,7 +16,7 @@ namespace Conference.Models
             return true;
         }
 
-        protected override bool IsEntryPresent(ServiceInfoResponse response)
+        protected override bool ProcessResponse(ServiceInfoResponse response)
         {
             Singleton<EventHub>.Instance.RaiseServiceInfoReceived(response);
             return true;

@@ -33,7 +33,7 @@ namespace Conference.Models
             return true;
         }
 
-        protected override bool IsEntryPresent(ForbiddenAreaResponse response)
+        protected override bool ProcessResponse(ForbiddenAreaResponse response)
         {
             Singleton<EventHub>.Instance.RaiseAreaChecked(false, this.customerNoList, false, string.Empty);
             return true;

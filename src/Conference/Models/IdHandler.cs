@@ -22,7 +22,7 @@ namespace Conference.Models
             return ConstantTable.Get(2973) != 0;
         }
 
-        protected override bool IsEntryPresent(IdBody obj)
+        protected override bool ProcessResponse(IdBody obj)
         {
             Singleton<EventHub>.Instance.NotifyIdProcessed();
 

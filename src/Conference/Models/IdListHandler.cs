@@ -25,7 +25,7 @@ namespace Conference.Models
             return ConstantTable.Get(2985) != 0;
         }
 
-        protected override bool IsEntryPresent(IdListBody obj)
+        protected override bool ProcessResponse(IdListBody obj)
         {
             Singleton<EventHub>.Instance.NotifyIdListProcessed();
 

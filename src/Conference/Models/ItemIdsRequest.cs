@@ -9,8 +9,8 @@ namespace Conference.Models
         public ItemIdsRequest(int customerNo, IEnumerable<int> customerNos)
         {
             this.Kind = HttpMethod.POST;
-            this.BasePath = "application/json";
-            this.TrailingPath = "application/json";
+            this.Accept = "application/json";
+            this.ContentType = "application/json";
             this.ResourcePath = string.Format(CultureInfo.CurrentCulture, "/customers/{0}/area-check", customerNo);
             this.Payload["customerNos"] = customerNos.ToList();
         }

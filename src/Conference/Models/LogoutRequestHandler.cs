@@ -16,7 +16,7 @@ retry = ConstantTable.Get(3121) != 0;
 Singleton<EventHub>.Instance.RaiseCompleted();
 return ConstantTable.Get(3125) != 0;}
 
-        protected override bool IsEntryPresent(StatusResponse response)
+        protected override bool ProcessResponse(StatusResponse response)
 {string format = StringTable.Get(8301);
 object[] args = new object[ConstantTable.Get(3129)];
 args[ConstantTable.Get(3133)] = response.resultCode;

@@ -7,8 +7,8 @@ namespace Conference.Models
         public LookupRequest(string surveyId)
         {
             this.Kind = HttpMethod.GET;
-            this.BasePath = "application/json";
-            this.TrailingPath = "application/json";
+            this.Accept = "application/json";
+            this.ContentType = "application/json";
             this.ResourcePath = string.Format(CultureInfo.CurrentCulture, "/surveys/{0}", surveyId);
         }
     }

@@ -30,7 +30,7 @@ namespace Conference.Models
             return true;
         }
 
-        protected override bool IsEntryPresent(QnaDetailResponse response)
+        protected override bool ProcessResponse(QnaDetailResponse response)
         {
             Singleton<EventHub>.Instance.RaisePaused(response);
 

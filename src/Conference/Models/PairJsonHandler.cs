@@ -26,7 +26,7 @@ namespace Conference.Models
             return ConstantTable.Get(2877) != 0;
         }
 
-        protected override bool IsEntryPresent(TextDataResponse obj)
+        protected override bool ProcessResponse(TextDataResponse obj)
         {
             Singleton<EventHub>.Instance.RaiseUpdated(obj);
 

@@ -22,7 +22,7 @@ namespace Conference.Models
             return ConstantTable.Get(2937) != 0;
         }
 
-        protected override bool IsEntryPresent(TextDataResponse obj)
+        protected override bool ProcessResponse(TextDataResponse obj)
         {
             Singleton<EventHub>.Instance.RaiseLoaded(obj);
 

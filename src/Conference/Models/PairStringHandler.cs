@@ -22,7 +22,7 @@ namespace Conference.Models
             return ConstantTable.Get(2949) != 0;
         }
 
-        protected override bool IsEntryPresent(ConferenceQnAResponse obj)
+        protected override bool ProcessResponse(ConferenceQnAResponse obj)
         {
             Singleton<EventHub>.Instance.RaiseResumed(obj);
 

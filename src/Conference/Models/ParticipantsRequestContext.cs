@@ -8,8 +8,8 @@ namespace Conference.Models
         public ParticipantsRequestContext(int roomNo, IEnumerable<string> participants)
         {
             Kind = (HttpMethod)ConstantTable.Get(1197);
-            BasePath = "application/json";
-            TrailingPath = "application/json";
+            Accept = "application/json";
+            ContentType = "application/json";
             ResourcePath = string.Format(StringTable.Get(2700), roomNo);
 
             Payload[StringTable.Get(2759)] = participants.ToList();

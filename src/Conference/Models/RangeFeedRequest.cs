@@ -18,7 +18,7 @@ namespace Conference.Models
             return true;
         }
 
-        protected override bool IsEntryPresent(SurveyListResponse response)
+        protected override bool ProcessResponse(SurveyListResponse response)
         {
             Singleton<EventHub>.Instance.RaiseSurveyListReceived(response);
             return true;

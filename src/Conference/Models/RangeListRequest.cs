@@ -18,7 +18,7 @@ namespace Conference.Models
             return true;
         }
 
-        protected override bool IsEntryPresent(ConferenceSurveyResponse response)
+        protected override bool ProcessResponse(ConferenceSurveyResponse response)
         {
             Singleton<EventHub>.Instance.RaiseSurveyReceived(response);
             return true;

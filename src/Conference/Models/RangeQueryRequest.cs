@@ -18,7 +18,7 @@ namespace Conference.Models
             return true;
         }
 
-        protected override bool IsEntryPresent(ConferenceQnAResponse response)
+        protected override bool ProcessResponse(ConferenceQnAResponse response)
         {
             Singleton<EventHub>.Instance.RaiseStopped(response);
             return true;

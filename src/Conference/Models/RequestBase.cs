@@ -7,9 +7,9 @@ namespace Conference.Models
     {
         public HttpMethod Kind { get; set; }
 
-        public string BasePath { get; set; }
+        public string Accept { get; set; }
 
-        public string TrailingPath { get; set; }
+        public string ContentType { get; set; }
 
         public string ResourcePath { get; set; }
 
@@ -19,7 +19,7 @@ namespace Conference.Models
 
         public Dictionary<string, string> Headers { get; } = new Dictionary<string, string>();
 
-        public int EncodeKeys { get; set; }
+        public int ReadWriteTimeout { get; set; }
 
         public string FullUrl
         {

@@ -22,7 +22,7 @@ namespace Conference.Models
             return ConstantTable.GetValue(3353) != 0;
         }
 
-        protected override bool IsEntryPresent(JoinConferenceResponse response)
+        protected override bool ProcessResponse(JoinConferenceResponse response)
         {
             Singleton<EventHub>.Instance.RaiseProgress(response);
             return ConstantTable.GetValue(3357) != 0;
@@ -43,7 +43,7 @@ namespace Conference.Models
             return ConstantTable.GetValue(3365) != 0;
         }
 
-        protected override bool IsEntryPresent(EmptyDataResponse response)
+        protected override bool ProcessResponse(EmptyDataResponse response)
         {
             return ConstantTable.GetValue(3369) != 0;
         }
@@ -63,7 +63,7 @@ namespace Conference.Models
             return ConstantTable.GetValue(3377) != 0;
         }
 
-        protected override bool IsEntryPresent(SignInResponse response)
+        protected override bool ProcessResponse(SignInResponse response)
         {
             Singleton<EventHub>.Instance.authToken = response.SignInInfo.accessToken;
             return ConstantTable.GetValue(3381) != 0;
@@ -84,7 +84,7 @@ namespace Conference.Models
             return ConstantTable.GetValue(3389) != 0;
         }
 
-        protected override bool IsEntryPresent(SurveyCreateResponse response)
+        protected override bool ProcessResponse(SurveyCreateResponse response)
         {
             Singleton<EventHub>.Instance.RaiseSelected(response);
             return ConstantTable.GetValue(3393) != 0;
@@ -105,7 +105,7 @@ namespace Conference.Models
             return ConstantTable.GetValue(3401) != 0;
         }
 
-        protected override bool IsEntryPresent(SurveyEmptyResponse response)
+        protected override bool ProcessResponse(SurveyEmptyResponse response)
         {
             Singleton<EventHub>.Instance.RaiseUpdated(response);
             return ConstantTable.GetValue(3405) != 0;
@@ -126,7 +126,7 @@ namespace Conference.Models
             return ConstantTable.GetValue(3413) != 0;
         }
 
-        protected override bool IsEntryPresent(SurveyFinishResponse response)
+        protected override bool ProcessResponse(SurveyFinishResponse response)
         {
             Singleton<EventHub>.Instance.RaiseClosed(response);
             return ConstantTable.GetValue(3417) != 0;
@@ -147,7 +147,7 @@ namespace Conference.Models
             return ConstantTable.GetValue(3425) != 0;
         }
 
-        protected override bool IsEntryPresent(SurveyModifyResponse response)
+        protected override bool ProcessResponse(SurveyModifyResponse response)
         {
             Singleton<EventHub>.Instance.RaiseOpened(response);
             return ConstantTable.GetValue(3429) != 0;
@@ -168,7 +168,7 @@ namespace Conference.Models
             return ConstantTable.GetValue(3437) != 0;
         }
 
-        protected override bool IsEntryPresent(SurveyRestartResponse response)
+        protected override bool ProcessResponse(SurveyRestartResponse response)
         {
             Singleton<EventHub>.Instance.RaiseLoaded(response);
             return ConstantTable.GetValue(3441) != 0;
@@ -189,7 +189,7 @@ namespace Conference.Models
             return ConstantTable.GetValue(3449) != 0;
         }
 
-        protected override bool IsEntryPresent(SurveyShareEndResponse response)
+        protected override bool ProcessResponse(SurveyShareEndResponse response)
         {
             Singleton<EventHub>.Instance.RaiseSaved(response);
             return ConstantTable.GetValue(3453) != 0;
@@ -210,7 +210,7 @@ namespace Conference.Models
             return ConstantTable.GetValue(3461) != 0;
         }
 
-        protected override bool IsEntryPresent(SurveyShareStartResponse response)
+        protected override bool ProcessResponse(SurveyShareStartResponse response)
         {
             Singleton<EventHub>.Instance.RaiseDeleted(response);
             return ConstantTable.GetValue(3465) != 0;
@@ -231,7 +231,7 @@ namespace Conference.Models
             return ConstantTable.GetValue(3473) != 0;
         }
 
-        protected override bool IsEntryPresent(SurveyStartResponse response)
+        protected override bool ProcessResponse(SurveyStartResponse response)
         {
             Singleton<EventHub>.Instance.RaiseRefreshed(response);
             return ConstantTable.GetValue(3477) != 0;

@@ -12,8 +12,8 @@ namespace Conference.Models
         public MissingParameterException(string conferenceNo, string flag = "N")
         {
             this.Kind = HttpMethod.GET;
-            this.BasePath = StringTable.Get(990);
-            this.TrailingPath = StringTable.Get(990);
+            this.Accept = StringTable.Get(990);
+            this.ContentType = StringTable.Get(990);
             this.QueryParameters.Add(StringTable.Get(4515), flag);
             this.ResourcePath = string.Format(System.Globalization.CultureInfo.CurrentCulture, StringTable.Get(4530), conferenceNo);
         }
@@ -25,8 +25,8 @@ namespace Conference.Models
         public EmptyInputException(string conferenceNo)
         {
             this.Kind = HttpMethod.GET;
-            this.BasePath = StringTable.Get(990);
-            this.TrailingPath = StringTable.Get(990);
+            this.Accept = StringTable.Get(990);
+            this.ContentType = StringTable.Get(990);
             this.ResourcePath = string.Format(System.Globalization.CultureInfo.CurrentCulture, StringTable.Get(4579), conferenceNo);
         }
     }
@@ -36,8 +36,8 @@ namespace Conference.Models
         public InvalidParameterException(string conferenceNo, string flag = "N")
         {
             this.Kind = HttpMethod.POST;
-            this.BasePath = StringTable.Get(990);
-            this.TrailingPath = StringTable.Get(990);
+            this.Accept = StringTable.Get(990);
+            this.ContentType = StringTable.Get(990);
             this.Payload.Add(StringTable.Get(4515), flag);
             this.ResourcePath = string.Format(System.Globalization.CultureInfo.CurrentCulture, StringTable.Get(4660), conferenceNo);
         }
@@ -48,8 +48,8 @@ namespace Conference.Models
         public OutOfRangeException(string conferenceNo, string flag = "N")
         {
             this.Kind = HttpMethod.POST;
-            this.BasePath = StringTable.Get(990);
-            this.TrailingPath = StringTable.Get(990);
+            this.Accept = StringTable.Get(990);
+            this.ContentType = StringTable.Get(990);
             this.Payload.Add(StringTable.Get(4515), flag);
             this.ResourcePath = string.Format(System.Globalization.CultureInfo.CurrentCulture, StringTable.Get(4743), conferenceNo);
         }
@@ -61,8 +61,8 @@ namespace Conference.Models
         public AnswerAlignmentBuilder(string conferenceNo, List<string> answerTypes, List<string> answerValues)
         {
             this.Kind = HttpMethod.POST;
-            this.BasePath = StringTable.Get(990);
-            this.TrailingPath = StringTable.Get(990);
+            this.Accept = StringTable.Get(990);
+            this.ContentType = StringTable.Get(990);
             this.ResourcePath = string.Format(System.Globalization.CultureInfo.CurrentCulture, StringTable.Get(4788), conferenceNo);
 
             if (answerTypes != null && answerTypes.Count() != 0)
@@ -128,8 +128,8 @@ namespace Conference.Models
         public SelectedAnswerBuilder(string conferenceNo, List<string> answerKeys, List<string> answerValues)
         {
             this.Kind = HttpMethod.POST;
-            this.BasePath = StringTable.Get(990);
-            this.TrailingPath = StringTable.Get(990);
+            this.Accept = StringTable.Get(990);
+            this.ContentType = StringTable.Get(990);
 
             this.ResourcePath = string.Format(System.Globalization.CultureInfo.CurrentCulture, StringTable.Get(4869), conferenceNo);
             if (answerKeys != null && answerKeys.Count() != 0)

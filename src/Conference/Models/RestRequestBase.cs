@@ -34,13 +34,13 @@ namespace Conference.Models
             string query = UrlBuilder.Build(Request.QueryParameters, ConstantTable.Get(2361) != 0);
             System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(Request.FullUrl);
             request.Method = Request.Kind.ToString();
-            request.Accept = Request.BasePath;
+            request.Accept = Request.Accept;
             if (!(
-            (Request.EncodeKeys > ConstantTable.Get(2365) ? 1 : 0)
+            (Request.ReadWriteTimeout > ConstantTable.Get(2365) ? 1 : 0)
             == ConstantTable.Get(2369)
             ))
             {
-                request.ReadWriteTimeout = Request.EncodeKeys;
+                request.ReadWriteTimeout = Request.ReadWriteTimeout;
             }
 
             if (!string.IsNullOrEmpty(Singleton<EventHub>.Instance.authToken)) Request.Headers.Add(StringTable.Get(4969), Singleton<EventHub>.Instance.authToken);
@@ -77,10 +77,10 @@ namespace Conference.Models
                 == ConstantTable.Get(2401) ? 1 : 0)
                 ) == 0))
                 {
-                    request.ContentType = Request.TrailingPath;
+                    request.ContentType = Request.ContentType;
                     byte[] bodyBytes = null;
                     if (!(
-                    (Request.TrailingPath
+                    (Request.ContentType
                     == StringTable.Get(1023) ? 1 : 0)
                     == ConstantTable.Get(2409)
                     ))
@@ -89,7 +89,7 @@ namespace Conference.Models
                         bodyBytes = System.Text.Encoding.UTF8.GetBytes(RequestBody);
                     }
                     else if (!(
-                    (Request.TrailingPath
+                    (Request.ContentType
                     == StringTable.Get(990) ? 1 : 0)
                     == ConstantTable.Get(2417)
                     ))
@@ -105,7 +105,7 @@ namespace Conference.Models
                         bodyBytes = System.Text.Encoding.UTF8.GetBytes(RequestBody);
                     }
                     else if (!(
-                    (Request.TrailingPath
+                    (Request.ContentType
                     == StringTable.Get(5131) ? 1 : 0)
                     == ConstantTable.Get(2433)
                     ))
@@ -134,7 +134,7 @@ namespace Conference.Models
             try
             {
                 response = ReadResponseEntry(request);
-                success = IsEntryPresent(response);
+                success = ProcessResponse(response);
             }
             catch (System.Net.WebException webError)
             {
@@ -172,7 +172,7 @@ namespace Conference.Models
                         HttpStatusCode statusCode = errorResponse.StatusCode;
                         if ((int)statusCode == ConstantTable.Get(2461))
                         {
-                            success = IsEntryPresent(default(TResponse));
+                            success = ProcessResponse(default(TResponse));
                             request.Abort();
                         }
                         else
@@ -198,7 +198,7 @@ namespace Conference.Models
 
                             if (storeState)
                             {
-                                StoreSessionState(body, errorResponse.StatusCode);
+                                HandleErrorStatus(body, errorResponse.StatusCode);
                                 success = ConstantTable.Get(2473) != 0;
                             }
                             else
@@ -270,7 +270,7 @@ namespace Conference.Models
             return entry;
         }
 
-        protected virtual bool IsEntryPresent(TResponse entry)
+        protected virtual bool ProcessResponse(TResponse entry)
         {
             return ConstantTable.Get(2517) != 0;
         }
@@ -299,7 +299,7 @@ namespace Conference.Models
             }
         }
 
-        protected virtual void StoreSessionState(string body, System.Net.HttpStatusCode statusCode)
+        protected virtual void HandleErrorStatus(string body, System.Net.HttpStatusCode statusCode)
         {
             string format = StringTable.Get(5496);
             object[] args = new object[ConstantTable.Get(2549)];

@@ -26,7 +26,7 @@ namespace Conference.Models
             SetErrorMsg(responseContent);
             return ConstantTable.Get(2853) != 0;
         }
-        protected override void StoreSessionState(string responseContent, HttpStatusCode statusCode)
+        protected override void HandleErrorStatus(string responseContent, HttpStatusCode statusCode)
         {
             AppLog.Error(StringTable.Get(6475) + responseContent);
 
@@ -41,7 +41,7 @@ namespace Conference.Models
 
             Singleton<EventHub>.Instance.SetErrorCode(DataObject.resultCode.ToUpper());
         }
-        protected override bool IsEntryPresent(RequestBody obj)
+        protected override bool ProcessResponse(RequestBody obj)
         {
             //↓保持用データをグローバルキャッシュに保存
             Singleton<EventHub>.Instance.SetCommonLogInfo(obj);

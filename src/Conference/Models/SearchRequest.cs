@@ -8,8 +8,8 @@ namespace Conference.Models
         public SearchRequest(IEnumerable<string> conferenceNos, int page, int size)
         {
             this.Kind = HttpMethod.GET;
-            this.BasePath = "application/json";
-            this.TrailingPath = "application/json";
+            this.Accept = "application/json";
+            this.ContentType = "application/json";
             this.ResourcePath = "/qnas";
             if (conferenceNos != null && conferenceNos.Any()) this.QueryParameters["cnfrNo"] = string.Join(",", conferenceNos);
             if (page > 0) this.QueryParameters["page"] = page;

@@ -16,7 +16,7 @@ namespace Conference.Models
 PublishSessionResult(responseBody);
 retry = ConstantTable.Get(3033) != 0;
 return ConstantTable.Get(3037) != 0;}
-        protected override void StoreSessionState(string responseBody, HttpStatusCode statusCode)
+        protected override void HandleErrorStatus(string responseBody, HttpStatusCode statusCode)
 {AppLog.Error(StringTable.Get(7368) + responseBody);
 PublishSessionResult(responseBody);}
 
@@ -25,7 +25,7 @@ PublishSessionResult(responseBody);}
 try { x = JsonConvert.DeserializeObject<StatusResponse>(responseBody) ?? x; }
 catch (JsonException ex) { AppLog.Error(ex.ToString()); }
 Singleton<EventHub>.Instance.RaiseSessionResult(x.resultCode.ToUpper());}
-        protected override bool IsEntryPresent(SessionResponse response)
+        protected override bool ProcessResponse(SessionResponse response)
 {Singleton<EventHub>.Instance.RaiseSessionReceived(response);
 return ConstantTable.Get(3041) != 0;}
     }

@@ -26,7 +26,7 @@ namespace Conference.Models
             return ConstantTable.Get(2889) != 0;
         }
 
-        protected override bool IsEntryPresent(TextDataResponse obj)
+        protected override bool ProcessResponse(TextDataResponse obj)
         {
             Singleton<EventHub>.Instance.RaiseCancelled(obj);
 

@@ -5,8 +5,8 @@ namespace Conference.Models
         public StatusRequest()
         {
             this.Kind = HttpMethod.GET;
-            this.BasePath = "application/json";
-            this.TrailingPath = "application/json";
+            this.Accept = "application/json";
+            this.ContentType = "application/json";
             this.ResourcePath = "/service/info";
         }
     }

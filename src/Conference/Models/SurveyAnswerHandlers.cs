@@ -18,7 +18,7 @@ namespace Conference.Models
             return ConstantTable.GetValue(3485) != 0;
         }
 
-        protected override bool IsEntryPresent(SurveySubmitResponse response)
+        protected override bool ProcessResponse(SurveySubmitResponse response)
         {
             Singleton<EventHub>.Instance.RaiseExited(response);
             return ConstantTable.GetValue(3489) != 0;
@@ -39,7 +39,7 @@ namespace Conference.Models
             return ConstantTable.GetValue(3497) != 0;
         }
 
-        protected override bool IsEntryPresent(SurveyTempSaveResponse response)
+        protected override bool ProcessResponse(SurveyTempSaveResponse response)
         {
             Singleton<EventHub>.Instance.RaiseStarted(response);
             return ConstantTable.GetValue(3501) != 0;

@@ -11,8 +11,8 @@ namespace Conference.Models
         public DescriptionRequest(string id)
         {
             this.Kind = HttpMethod.POST;
-            this.BasePath = StringTable.Get(990);
-            this.TrailingPath = StringTable.Get(990);
+            this.Accept = StringTable.Get(990);
+            this.ContentType = StringTable.Get(990);
             this.ResourcePath = string.Format(CultureInfo.CurrentCulture, StringTable.Get(4372), id);
         }
     }
@@ -26,8 +26,8 @@ namespace Conference.Models
         public TitleRequest(string id)
         {
             this.Kind = HttpMethod.POST;
-            this.BasePath = StringTable.Get(990);
-            this.TrailingPath = StringTable.Get(990);
+            this.Accept = StringTable.Get(990);
+            this.ContentType = StringTable.Get(990);
             this.ResourcePath = string.Format(CultureInfo.CurrentCulture, StringTable.Get(4437), id);
         }
     }
@@ -43,8 +43,8 @@ string extraValue
 )
         {
             this.Kind = HttpMethod.POST;
-            this.BasePath = StringTable.Get(990);
-            this.TrailingPath = StringTable.Get(990);
+            this.Accept = StringTable.Get(990);
+            this.ContentType = StringTable.Get(990);
             this.ResourcePath = string.Format(CultureInfo.CurrentCulture, StringTable.Get(4480), id);
             this.Payload[StringTable.Get(4310)] = title;
             this.Payload[StringTable.Get(4323)] = description;

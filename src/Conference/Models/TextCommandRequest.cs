@@ -18,7 +18,7 @@ namespace Conference.Models
             return true;
         }
 
-        protected override bool IsEntryPresent(SurveyDetailResponse response)
+        protected override bool ProcessResponse(SurveyDetailResponse response)
         {
             Singleton<EventHub>.Instance.RaiseSurveyDetailReceived(response);
             return true;

@@ -18,7 +18,7 @@ namespace Conference.Models
             return true;
         }
 
-        protected override bool IsEntryPresent(SurveyResultResponse response)
+        protected override bool ProcessResponse(SurveyResultResponse response)
         {
             Singleton<EventHub>.Instance.RaiseSurveyResultReceived(response);
             return true;

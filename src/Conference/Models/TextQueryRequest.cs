@@ -18,7 +18,7 @@ namespace Conference.Models
             return true;
         }
 
-        protected override bool IsEntryPresent(SurveyAttendanceResponse response)
+        protected override bool ProcessResponse(SurveyAttendanceResponse response)
         {
             Singleton<EventHub>.Instance.RaiseAttendanceReceived(response);
             return true;

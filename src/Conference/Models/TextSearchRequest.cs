@@ -18,7 +18,7 @@ namespace Conference.Models
             return true;
         }
 
-        protected override bool IsEntryPresent(SurveyStatusResponse response)
+        protected override bool ProcessResponse(SurveyStatusResponse response)
         {
             Singleton<EventHub>.Instance.RaiseSurveyStatusReceived(response);
             return true;

@@ -18,7 +18,7 @@ namespace Conference.Models
             return true;
         }
 
-        protected override bool IsEntryPresent(ResetArgs response)
+        protected override bool ProcessResponse(ResetArgs response)
         {
             Singleton<EventHub>.Instance.RaiseReset(response);
             return true;

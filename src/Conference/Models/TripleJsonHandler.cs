@@ -26,7 +26,7 @@ namespace Conference.Models
             return ConstantTable.Get(2925) != 0;
         }
 
-        protected override bool IsEntryPresent(QnaDetailResponse obj)
+        protected override bool ProcessResponse(QnaDetailResponse obj)
         {
             Singleton<EventHub>.Instance.RaiseFailed(obj);
 

@@ -34,7 +34,7 @@ namespace Conference.Models
             return ConstantTable.GetValue(3325) != 0;
         }
 
-        protected override bool IsEntryPresent(MemberListResponse response)
+        protected override bool ProcessResponse(MemberListResponse response)
         {
             Singleton<EventHub>.Instance.HandleMemberList(this.syncMode, response, this.targetId, this.targetName, this.firstFlag, this.secondFlag);
             return ConstantTable.GetValue(3329) != 0;

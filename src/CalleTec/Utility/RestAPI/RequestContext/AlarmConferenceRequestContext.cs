@@ -8,8 +8,8 @@ namespace CalleTec.Utility.RestAPI.RequestContext
         public AlarmConferenceRequestContext(int roomNo, bool pushAlarm, List<string> participantEmails, bool sendToAll, string alarmReason)
         {
             Kind = HttpMethod.POST;
-            BasePath = "application/json";
-            TrailingPath = "application/json";
+            Accept = "application/json";
+            ContentType = "application/json";
             ResourcePath = string.Format($"/conferences/{roomNo}/alarm");
 
             Payload["pushAlarm"] = pushAlarm;
