@@ -4,7 +4,7 @@ using Xunit;
 namespace CalleTec.Tests
 {
     /// <summary>
-    /// The survey jobs D1-D16 through EventHub against the stand-in, and the rules they rest on.
+    /// The survey jobs through EventHub against the stand-in, and the rules they rest on.
     /// </summary>
     public class SurveyJobTests
     {

@@ -11,7 +11,7 @@ namespace Conference.Models
             Kind = (HttpMethod)ConstantTable.Get(1201);
             Accept = "application/json";
             ContentType = "application/json";
-            ResourcePath = string.Format($"/conferences/{roomNo}");
+            ResourcePath = $"/conferences/{roomNo}";
         }
     }
 
@@ -75,7 +75,7 @@ namespace Conference.Models
             Kind = (HttpMethod)ConstantTable.Get(1221);
             Accept = "application/json";
             ContentType = "application/json";
-            ResourcePath = string.Format($"/conferences");
+            ResourcePath = "/conferences";
 
             QueryParameters["isUsePassword"] = (isUsePassword == true) ? 1 : 0;
             if (!string.IsNullOrEmpty(password))
@@ -93,7 +93,7 @@ namespace Conference.Models
             Kind = (HttpMethod)ConstantTable.Get(1237);
             Accept = "application/json";
             ContentType = "application/json";
-            ResourcePath = string.Format($"/conferences");
+            ResourcePath = "/conferences";
 
             var lst = roomNo.Select(x => x.ToString()).ToArray();
             QueryParameters["roomnos"] = string.Join(",", lst);
@@ -110,7 +110,7 @@ namespace Conference.Models
             Kind = (HttpMethod)ConstantTable.Get(1245);
             Accept = "application/json";
             ContentType = "application/json";
-            ResourcePath = string.Format($"/conferences");
+            ResourcePath = "/conferences";
 
             var lst = roomNo.Select(x => x.ToString()).ToArray();
             QueryParameters["roomnos"] = string.Join(",", lst);
@@ -128,7 +128,7 @@ namespace Conference.Models
             Kind = (HttpMethod)ConstantTable.Get(1253);
             Accept = "application/json";
             ContentType = "application/json";
-            ResourcePath = string.Format($"/conferences");
+            ResourcePath = "/conferences";
 
             QueryParameters[StringTable.Get(3410)] = userNo;
             QueryParameters["fromTime"] = fromTime.ToString("yyyyMMddHHmmss");

@@ -164,7 +164,7 @@ namespace Conference.Models
             try
             {
                 NamedDateRangeRequest request = new NamedDateRangeRequest(userNo, userName, startTime, endTime, maxUser);
-                bool result = request.Execute();
+                request.Execute();
             }
             catch (Exception ex)
             {
@@ -252,7 +252,7 @@ namespace Conference.Models
             try
             {
                 IdListHandler request = new IdListHandler(id);
-                bool result = request.Execute();
+                request.Execute();
             }
             catch (Exception ex)
             {
@@ -268,7 +268,7 @@ namespace Conference.Models
             try
             {
                 IdHandler request = new IdHandler(id);
-                bool result = request.Execute();
+                request.Execute();
             }
             catch (Exception ex)
             {
@@ -283,9 +283,8 @@ namespace Conference.Models
         {
             try
             {
-                bool result = false;
                 ContactRequestHandler request = new ContactRequestHandler(roomNo, participants);
-                result = request.Execute();
+                request.Execute();
             }
             catch (Exception ex)
             {

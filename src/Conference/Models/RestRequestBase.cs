@@ -31,7 +31,6 @@ namespace Conference.Models
             TResponse response;
             response = default(TResponse);
             bool success = ConstantTable.Get(2357) != 0;
-            string query = UrlBuilder.Build(Request.QueryParameters, ConstantTable.Get(2361) != 0);
             System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(Request.FullUrl);
             request.Method = Request.Kind.ToString();
             request.Accept = Request.Accept;
@@ -52,7 +51,7 @@ namespace Conference.Models
             {
                 try
                 {
-                    ((System.Collections.Specialized.NameValueCollection)request.Headers)[header.Key] = header.Value;
+                    request.Headers[header.Key] = header.Value;
                 }
                 catch (System.Exception headerError)
                 {
@@ -99,7 +98,7 @@ namespace Conference.Models
                         > ConstantTable.Get(2421) ? 1 : 0)
                         == ConstantTable.Get(2425)
                         ))
-                            RequestBody = Newtonsoft.Json.JsonConvert.SerializeObject((object)Request.Payload, (Newtonsoft.Json.Formatting)ConstantTable.Get(2429));
+                            RequestBody = Newtonsoft.Json.JsonConvert.SerializeObject(Request.Payload, (Newtonsoft.Json.Formatting)ConstantTable.Get(2429));
                         else
                             RequestBody = string.Empty;
                         bodyBytes = System.Text.Encoding.UTF8.GetBytes(RequestBody);
@@ -117,7 +116,7 @@ namespace Conference.Models
                         bodyBytes = fileBytes;
                     }
 
-                    request.ContentLength = (long)bodyBytes.Length;
+                    request.ContentLength = bodyBytes.Length;
                     request.ServicePoint.Expect100Continue = ConstantTable.Get(2445) != 0;
                     System.IO.Stream requestStream = request.GetRequestStream();
                     requestStream.Write(bodyBytes, ConstantTable.Get(2449), bodyBytes.Length);
@@ -164,7 +163,7 @@ namespace Conference.Models
                         }
                         finally
                         {
-                            if (responseStream != null) ((System.IDisposable)responseStream).Dispose();
+                            if (responseStream != null) responseStream.Dispose();
                         }
 
                         bool retry = ConstantTable.Get(2457) != 0;
@@ -214,14 +213,14 @@ namespace Conference.Models
                         object[] args = new object[ConstantTable.Get(2481)];
                         args[ConstantTable.Get(2485)] = GetType().Name;
                         args[ConstantTable.Get(2489)] = Request.ResourcePath;
-                        args[ConstantTable.Get(2493)] = (object)webError.Status;
+                        args[ConstantTable.Get(2493)] = webError.Status;
                         args[ConstantTable.Get(2497)] = webError.Message;
                         AppLog.Error(format, args);
                     }
                 }
                 finally
                 {
-                    if (webResponse != null) ((System.IDisposable)webResponse).Dispose();
+                    if (webResponse != null) webResponse.Dispose();
                 }
             }
             catch (System.Exception receiveError)

@@ -6,12 +6,12 @@ namespace CalleTec.Utility.Time
     {
         public static long GetTimeStamp()
         {
-            return (long)(DateTime.UtcNow - new DateTime(0x7E3, 7, 5)).TotalMilliseconds;
+            return (long)(DateTime.UtcNow - new DateTime(2019, 7, 5)).TotalMilliseconds;
         }
         public static long GetTimeStamp(DateTime serverTime)
         {
             //Web서버 Timestamp 생성.
-            return (long)(serverTime - new DateTime(0x7E3, 6, 10, 0, 0, 0)).TotalMilliseconds;
+            return (long)(serverTime - new DateTime(2019, 6, 10, 0, 0, 0)).TotalMilliseconds;
         }
     }
 }

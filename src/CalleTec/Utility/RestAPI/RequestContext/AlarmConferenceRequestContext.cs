@@ -10,7 +10,7 @@ namespace CalleTec.Utility.RestAPI.RequestContext
             Kind = HttpMethod.POST;
             Accept = "application/json";
             ContentType = "application/json";
-            ResourcePath = string.Format($"/conferences/{roomNo}/alarm");
+            ResourcePath = $"/conferences/{roomNo}/alarm";
 
             Payload["pushAlarm"] = pushAlarm;
             Payload["participantEmails"] = participantEmails;
