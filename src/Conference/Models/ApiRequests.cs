@@ -37,7 +37,7 @@ namespace Conference.Models
 {
     class ResponseRequest : RequestBase
     {
-        public ResponseRequest(SyncMode mode, int firstValue, int secondValue, string text, string modeValue, bool isForced)
+        public ResponseRequest(SyncMode mode, int pageIndex, int pageSize, string keyword, string targetId, bool refresh)
         {
             this.Kind = HttpMethod.GET;
             this.Accept = StringTable.Get(990);
@@ -53,20 +53,20 @@ namespace Conference.Models
             }
             else if (mode == SyncMode.Delta)
             {
-                if (!string.IsNullOrEmpty(modeValue)) this.QueryParameters[StringTable.Get(3410)] = modeValue;
+                if (!string.IsNullOrEmpty(targetId)) this.QueryParameters[StringTable.Get(3410)] = targetId;
             }
             else if (mode == SyncMode.Forced)
             {
-                if (!string.IsNullOrEmpty(modeValue)) this.QueryParameters[StringTable.Get(3700)] = modeValue;
+                if (!string.IsNullOrEmpty(targetId)) this.QueryParameters[StringTable.Get(3700)] = targetId;
             }
             else
             {
-                if (!string.IsNullOrEmpty(text)) this.QueryParameters[StringTable.Get(3727)] = text;
+                if (!string.IsNullOrEmpty(keyword)) this.QueryParameters[StringTable.Get(3727)] = keyword;
             }
             this.QueryParameters[StringTable.Get(3337)] = StringTable.Get(3758);
-            if (firstValue > 0) this.QueryParameters[StringTable.Get(1322)] = firstValue;
-            if (secondValue > 0) this.QueryParameters[StringTable.Get(1313)] = secondValue;
-            if (isForced) this.QueryParameters[StringTable.Get(3769)] = true;
+            if (pageIndex > 0) this.QueryParameters[StringTable.Get(1322)] = pageIndex;
+            if (pageSize > 0) this.QueryParameters[StringTable.Get(1313)] = pageSize;
+            if (refresh) this.QueryParameters[StringTable.Get(3769)] = true;
         }
     }
 }
@@ -108,7 +108,7 @@ namespace Conference.Models
 {
     class PairRequest : RequestBase
     {
-        public PairRequest(string firstValue, string secondValue)
+        public PairRequest(string userId, string password)
         {
             this.Kind = HttpMethod.POST;
             this.Accept = StringTable.Get(990);
@@ -116,8 +116,8 @@ namespace Conference.Models
             this.ResourcePath = string.Format(StringTable.Get(4124), new object[] { "upload_file.cgi" });
             this.Payload[StringTable.Get(4157)] = StringTable.Get(4194);
             Dictionary<string, string> keyValue = new Dictionary<string, string>();
-            keyValue[StringTable.Get(4205)] = firstValue;
-            keyValue[StringTable.Get(4216)] = secondValue;
+            keyValue[StringTable.Get(4205)] = userId;
+            keyValue[StringTable.Get(4216)] = password;
             this.Payload[StringTable.Get(4233)] = keyValue;
             this.Payload[StringTable.Get(4256)] = true;
             this.Headers.Add(StringTable.Get(4007), StringTable.Get(4030));
@@ -130,8 +130,8 @@ namespace Conference.Models
     class QuestionsRequest : RequestBase
     {
         public QuestionsRequest(string title, string description,
-string extraValue
-, List<string> questionTexts, List<string> questionTypes, List<List<string>> exampleLines
+string type
+, List<string> questionTexts, List<string> questionTypes, List<List<string>> options
 )
         {
             this.Kind = HttpMethod.POST;
@@ -141,13 +141,13 @@ string extraValue
             this.Payload[StringTable.Get(4310)] = title;
             this.Payload[StringTable.Get(4323)] = description;
 
-            if (exampleLines != null && exampleLines.Count() != 0)
+            if (options != null && options.Count() != 0)
             {
                 List<QuestionsData> lstQuestions = new List<QuestionsData>();
 
                 int i = 0;
 
-                foreach (var exmpCnLines in exampleLines)
+                foreach (var exmpCnLines in options)
                 {
                     QuestionsData questions = new QuestionsData();
                     List<LinesData> lstExmp = new List<LinesData>();
@@ -174,7 +174,7 @@ string extraValue
                 this.Payload[StringTable.Get(4338)] = lstQuestions.AsEnumerable();
             }
 
-            this.Payload[StringTable.Get(4357)] = extraValue;
+            this.Payload[StringTable.Get(4357)] = type;
         }
     }
 }

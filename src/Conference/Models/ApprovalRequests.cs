@@ -76,35 +76,35 @@ namespace Conference.Models
 
     internal class ApprovalCountFault : RequestBase
     {
-        public ApprovalCountFault(int count)
+        public ApprovalCountFault(int id)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1145);
             this.Accept = StringTable.GetString(990);
             this.ContentType = StringTable.GetString(990);
-            this.ResourcePath = String.Format(StringTable.GetString(2371), count);
+            this.ResourcePath = String.Format(StringTable.GetString(2371), id);
         }
     }
 
     internal class MemberNotFoundFault : RequestBase
     {
-        public MemberNotFoundFault(string memberId)
+        public MemberNotFoundFault(string surveyId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1081);
             this.Accept = StringTable.GetString(990);
             this.ContentType = StringTable.GetString(990);
-            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1499), memberId);
-            this.Payload[StringTable.GetString(1538)] = memberId;
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1499), surveyId);
+            this.Payload[StringTable.GetString(1538)] = surveyId;
         }
     }
 
     internal class InvalidRequestFault : RequestBase
     {
-        public InvalidRequestFault(string memberId)
+        public InvalidRequestFault(string surveyId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1085);
             this.Accept = StringTable.GetString(990);
             this.ContentType = StringTable.GetString(990);
-            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1551), memberId);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1551), surveyId);
         }
     }
 
@@ -253,14 +253,14 @@ namespace Conference.Models
 
     internal class ApprovalResponseFault : RequestBase
     {
-        public ApprovalResponseFault(int approvalId, string comment, bool flag)
+        public ApprovalResponseFault(int approvalId, string opinion, bool accept)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1193);
             this.Accept = StringTable.GetString(990);
             this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(StringTable.GetString(2607), approvalId);
-            this.Payload[StringTable.GetString(2676)] = comment;
-            this.Payload[StringTable.GetString(2687)] = flag;
+            this.Payload[StringTable.GetString(2676)] = opinion;
+            this.Payload[StringTable.GetString(2687)] = accept;
         }
     }
 
@@ -276,20 +276,20 @@ namespace Conference.Models
             if((members == null ? ConstantTable.GetInt32(1169) :
                ((members.Count() > ConstantTable.GetInt32(1161) ? 1 : 0) == ConstantTable.GetInt32(1165) ? 1 : 0)) == 0)
             {
-              var kei = new ApprovalRequest();
-              List<SelvinixMemberApproval> pe = new List<SelvinixMemberApproval>();
+              var approvalRequest = new ApprovalRequest();
+              List<SelvinixMemberApproval> memberApprovals = new List<SelvinixMemberApproval>();
               SelvinixMemberApproval 
-              pii;
-              foreach (var i in members)
-              {  pii = new SelvinixMemberApproval();
-                 pii.selvinixMemberEmail = i.Key;
-                 pii.approvalRole = i.Value;
-                 pe.Add(pii);
+              memberApproval;
+              foreach (var member in members)
+              {  memberApproval = new SelvinixMemberApproval();
+                 memberApproval.selvinixMemberEmail = member.Key;
+                 memberApproval.approvalRole = member.Value;
+                 memberApprovals.Add(memberApproval);
               }
-              kei.approvalSelvinixMembers = pe.AsEnumerable(); 
+              approvalRequest.approvalSelvinixMembers = memberApprovals.AsEnumerable(); 
               if(!string.IsNullOrEmpty(opinion))
-                 kei.approvalOpinion = opinion;
-              this.Payload[StringTable.GetString(2534)] = kei;
+                 approvalRequest.approvalOpinion = opinion;
+              this.Payload[StringTable.GetString(2534)] = approvalRequest;
             }
 
             if((emails == null ? ConstantTable.GetInt32(1181) :

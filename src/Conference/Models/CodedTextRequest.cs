@@ -4,10 +4,10 @@ namespace Conference.Models
 {
     internal class CodedTextRequest : RestRequestBase<ItemLimitFault, ChangeArgs>
     {
-        public CodedTextRequest(int productSeq, string siteCodeOrAreaCode)
+        public CodedTextRequest(int limit, string memberId)
         {
             this.Request =
-                new ItemLimitFault(productSeq, siteCodeOrAreaCode);
+                new ItemLimitFault(limit, memberId);
 
         }
 

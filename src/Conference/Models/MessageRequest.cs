@@ -5,10 +5,10 @@ namespace Conference.Models
 {
     internal class MessageRequest : RestRequestBase<ByNameRequest, QnaDetailResponse>
     {
-        public MessageRequest(string siteCodeOrAreaCode)
+        public MessageRequest(string qnaId)
         {
             this.Request =
-                new ByNameRequest(siteCodeOrAreaCode);
+                new ByNameRequest(qnaId);
         }
 
         protected override bool HandleResponseBody(string responseBody, out bool handled)

@@ -38,8 +38,8 @@ namespace Conference.Models
     class QuestionsModifyRequest : RequestBase
     {
         public QuestionsModifyRequest(string id, string title, string description,
-string extraValue
-, List<string> questionTexts, List<string> questionTypes, List<List<string>> exampleLines
+string type
+, List<string> questionTexts, List<string> questionTypes, List<List<string>> options
 )
         {
             this.Kind = HttpMethod.POST;
@@ -49,13 +49,13 @@ string extraValue
             this.Payload[StringTable.Get(4310)] = title;
             this.Payload[StringTable.Get(4323)] = description;
 
-            if (exampleLines != null && exampleLines.Count() != 0)
+            if (options != null && options.Count() != 0)
             {
                 List<QuestionsModifyData> lstQuestions = new List<QuestionsModifyData>();
 
                 int i = 0;
 
-                foreach (var exmpCnLines in exampleLines)
+                foreach (var exmpCnLines in options)
                 {
                     QuestionsModifyData questions = new QuestionsModifyData();
                     List<LinesModifyData> lstExmp = new List<LinesModifyData>();
@@ -82,7 +82,7 @@ string extraValue
                 this.Payload[StringTable.Get(4338)] = lstQuestions.AsEnumerable();
             }
 
-            this.Payload[StringTable.Get(4357)] = extraValue;
+            this.Payload[StringTable.Get(4357)] = type;
         }
     }
 }

@@ -4,10 +4,10 @@ namespace Conference.Models
 {
     internal class TextLookupRequest : RestRequestBase<MemberNotFoundFault, SurveyResultResponse>
     {
-        public TextLookupRequest(string siteCodeOrAreaCode)
+        public TextLookupRequest(string surveyId)
         {
             this.Request =
-                new MemberNotFoundFault(siteCodeOrAreaCode);
+                new MemberNotFoundFault(surveyId);
         }
 
         protected override bool HandleResponseBody(string responseBody, out bool handled)

@@ -4,10 +4,10 @@ namespace Conference.Models
 {
     internal class TextQueryRequest : RestRequestBase<ResolveRequest, SurveyAttendanceResponse>
     {
-        public TextQueryRequest(string siteCodeOrAreaCode)
+        public TextQueryRequest(string surveyId)
         {
             this.Request =
-                new ResolveRequest(siteCodeOrAreaCode);
+                new ResolveRequest(surveyId);
         }
 
         protected override bool HandleResponseBody(string responseBody, out bool handled)

@@ -4,10 +4,10 @@ namespace Conference.Models
 {
     internal class TextSearchRequest : RestRequestBase<InvalidRequestFault, SurveyStatusResponse>
     {
-        public TextSearchRequest(string siteCodeOrAreaCode)
+        public TextSearchRequest(string surveyId)
         {
             this.Request =
-                new InvalidRequestFault(siteCodeOrAreaCode);
+                new InvalidRequestFault(surveyId);
         }
 
         protected override bool HandleResponseBody(string responseBody, out bool handled)

@@ -4,10 +4,10 @@ namespace Conference.Models
 {
     internal class TextUpdateRequest : RestRequestBase<AccessDeniedFault, ResetArgs>
     {
-        public TextUpdateRequest(string siteCodeOrAreaCode)
+        public TextUpdateRequest(string memberId)
         {
             this.Request =
-                new AccessDeniedFault(siteCodeOrAreaCode);
+                new AccessDeniedFault(memberId);
         }
 
         protected override bool HandleResponseBody(string responseBody, out bool handled)
