@@ -6,9 +6,9 @@ namespace Conference.Models
 {
     internal class AlarmConferenceRequestHandler : RestRequestBase<AlarmConferenceRequestContext, AlarmConferenceResponse>
     {
-        public AlarmConferenceRequestHandler(int conferenceId, bool isAlarm, List<string> userIds, bool notify, 
-            string message) : base()
-{ Request = new AlarmConferenceRequestContext(conferenceId, isAlarm, userIds, notify, message);}
+        public AlarmConferenceRequestHandler(int roomNo, bool pushAlarm, List<string> participantEmails, bool sendToAll, 
+            string alarmReason) : base()
+{ Request = new AlarmConferenceRequestContext(roomNo, pushAlarm, participantEmails, sendToAll, alarmReason);}
 
         protected override  bool HandleResponseBody(string responseBody, out bool retry)
 {AppLog.Error(StringTable.Get(7488)+ responseBody );

@@ -64,13 +64,13 @@ namespace Conference.Models
 
     internal class ApprovalIdListFault : RequestBase
     {
-        public ApprovalIdListFault(IEnumerable<int> approvalIds)
+        public ApprovalIdListFault(IEnumerable<int> qnaIds)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1149);
             this.Accept = StringTable.GetString(990);
             this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(StringTable.GetString(2426), new object[ConstantTable.GetInt32(1153)]);
-            this.Payload[StringTable.GetString(1151)] = approvalIds.ToList(); 
+            this.Payload[StringTable.GetString(1151)] = qnaIds.ToList(); 
         }
     }
 
@@ -147,118 +147,118 @@ namespace Conference.Models
 
     internal class ApprovalAssignmentFault : RequestBase
     {
-        public ApprovalAssignmentFault(string approvalId, string assigneeId)
+        public ApprovalAssignmentFault(string qnaId, string assigneeId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1105);
             this.Accept = StringTable.GetString(990);
             this.ContentType = StringTable.GetString(990);
-            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1812), approvalId);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1812), qnaId);
             this.Payload[StringTable.GetString(1857)] = assigneeId;
         }
     }
 
     internal class ApprovalRangeFault : RequestBase
     {
-        public ApprovalRangeFault(string startValue, string endValue)
+        public ApprovalRangeFault(string startDate, string endDate)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1109);
             this.Accept = StringTable.GetString(990);
             this.ContentType = StringTable.GetString(990);
             this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1870), new object[ConstantTable.GetInt32(1113)]);
-            this.Payload[StringTable.GetString(1895)] = startValue;
-            this.Payload[StringTable.GetString(1908)] = endValue;
+            this.Payload[StringTable.GetString(1895)] = startDate;
+            this.Payload[StringTable.GetString(1908)] = endDate;
         }
     }
 
     internal class ApproverNotFoundFault : RequestBase
     {
-        public ApproverNotFoundFault(string approvalId)
+        public ApproverNotFoundFault(string qnaId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1117);
             this.Accept = StringTable.GetString(990);
             this.ContentType = StringTable.GetString(990);
-            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1935), approvalId);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(1935), qnaId);
         }
     }
 
     internal class ApprovalStatusFault : RequestBase
     {
-        public ApprovalStatusFault(string approvalId)
+        public ApprovalStatusFault(string qnaId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1121);
             this.Accept = StringTable.GetString(990);
             this.ContentType = StringTable.GetString(990);
-            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2016), approvalId);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2016), qnaId);
         }
     }
 
     internal class ApprovalOwnerFault : RequestBase
     {
-        public ApprovalOwnerFault(string approvalId, string ownerId)
+        public ApprovalOwnerFault(string qnaId, string ownerId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1125);
             this.Accept = StringTable.GetString(990);
             this.ContentType = StringTable.GetString(990);
-            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2083), approvalId);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2083), qnaId);
             this.Payload[StringTable.GetString(2162)] = ownerId;
         }
     }
 
     internal class ApprovalDeadlineFault : RequestBase
     {
-        public ApprovalDeadlineFault(string approvalId)
+        public ApprovalDeadlineFault(string qnaId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1129);
             this.Accept = StringTable.GetString(990);
             this.ContentType = StringTable.GetString(990);
-            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2191), approvalId);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2191), qnaId);
         }
     }
 
     internal class ApprovalDelegateFault : RequestBase
     {
-        public ApprovalDelegateFault(string approvalId, string assigneeId)
+        public ApprovalDelegateFault(string qnaId, string assigneeId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1133);
             this.Accept = StringTable.GetString(990);
             this.ContentType = StringTable.GetString(990);
-            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2224), approvalId);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2224), qnaId);
             this.Payload[StringTable.GetString(1857)] = assigneeId;
         }
     }
 
     internal class ApprovalLockedFault : RequestBase
     {
-        public ApprovalLockedFault(string approvalId)
+        public ApprovalLockedFault(string qnaId)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1137);
             this.Accept = StringTable.GetString(990);
             this.ContentType = StringTable.GetString(990);
-            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2269), approvalId);
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2269), qnaId);
         }
     }
 
     internal class ApprovalRoleFault : RequestBase
     {
-        public ApprovalRoleFault(string approvalId, string startValue, string endValue)
+        public ApprovalRoleFault(string qnaId, string startDate, string endDate)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1141);
             this.Accept = StringTable.GetString(990);
             this.ContentType = StringTable.GetString(990);
-            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2338), approvalId);
-            this.Payload[StringTable.GetString(1895)] = startValue;
-            this.Payload[StringTable.GetString(1908)] = endValue;
+            this.ResourcePath = String.Format(CultureInfo.CurrentCulture, StringTable.GetString(2338), qnaId);
+            this.Payload[StringTable.GetString(1895)] = startDate;
+            this.Payload[StringTable.GetString(1908)] = endDate;
         }
     }
 
     internal class ApprovalResponseFault : RequestBase
     {
-        public ApprovalResponseFault(int approvalId, string opinion, bool accept)
+        public ApprovalResponseFault(int conferenceNo, string opinion, bool accept)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1193);
             this.Accept = StringTable.GetString(990);
             this.ContentType = StringTable.GetString(990);
-            this.ResourcePath = String.Format(StringTable.GetString(2607), approvalId);
+            this.ResourcePath = String.Format(StringTable.GetString(2607), conferenceNo);
             this.Payload[StringTable.GetString(2676)] = opinion;
             this.Payload[StringTable.GetString(2687)] = accept;
         }
@@ -266,21 +266,21 @@ namespace Conference.Models
 
     internal class ApprovalRequestBuilder : RequestBase
     {
-        public ApprovalRequestBuilder(int approvalId, IEnumerable<string> emails, IEnumerable<KeyValuePair<string, int>> members, string opinion)
+        public ApprovalRequestBuilder(int conferenceNo, IEnumerable<string> emails, IEnumerable<KeyValuePair<string, int>> approvers, string opinion)
         {
             this.Kind = (HttpMethod)ConstantTable.GetInt32(1157);
             this.Accept = StringTable.GetString(990);
             this.ContentType = StringTable.GetString(990);
-            this.ResourcePath = String.Format(StringTable.GetString(2467), approvalId);
+            this.ResourcePath = String.Format(StringTable.GetString(2467), conferenceNo);
             
-            if((members == null ? ConstantTable.GetInt32(1169) :
-               ((members.Count() > ConstantTable.GetInt32(1161) ? 1 : 0) == ConstantTable.GetInt32(1165) ? 1 : 0)) == 0)
+            if((approvers == null ? ConstantTable.GetInt32(1169) :
+               ((approvers.Count() > ConstantTable.GetInt32(1161) ? 1 : 0) == ConstantTable.GetInt32(1165) ? 1 : 0)) == 0)
             {
               var approvalRequest = new ApprovalRequest();
               List<SelvinixMemberApproval> memberApprovals = new List<SelvinixMemberApproval>();
               SelvinixMemberApproval 
               memberApproval;
-              foreach (var member in members)
+              foreach (var member in approvers)
               {  memberApproval = new SelvinixMemberApproval();
                  memberApproval.selvinixMemberEmail = member.Key;
                  memberApproval.approvalRole = member.Value;

@@ -8,8 +8,8 @@ namespace Conference.Models
 {
     internal class ContactRequestHandler : RestRequestBase<ParticipantsRequestContext, ContactResponse>
     {
-        public ContactRequestHandler(int conferenceId, IEnumerable<string> userIds) : base()
-{Request = new ParticipantsRequestContext(conferenceId, userIds);}
+        public ContactRequestHandler(int roomNo, IEnumerable<string> participants) : base()
+{Request = new ParticipantsRequestContext(roomNo, participants);}
 
         protected override bool HandleResponseBody(string responseBody, out bool retry)
 {AppLog.Error(StringTable.Get(7431)+ responseBody );
@@ -25,10 +25,10 @@ return ConstantTable.Get(3053) != 0;}
 {PublishContactResult(body);base.HandleErrorStatus(body, statusCode);}
 
         private void PublishContactResult(string responseBody)
-{ContactResponse x = new ContactResponse(); 
-try { StatusResponse y = JsonConvert.DeserializeObject<StatusResponse>(responseBody);
-x.resultCode = y.resultCode; x.statusCode = y.statusCode; x.message = y.message; }
+{ContactResponse contactResponse = new ContactResponse(); 
+try { StatusResponse statusResponse = JsonConvert.DeserializeObject<StatusResponse>(responseBody);
+contactResponse.resultCode = statusResponse.resultCode; contactResponse.statusCode = statusResponse.statusCode; contactResponse.message = statusResponse.message; }
 catch (Exception ex) { AppLog.Error(ex.ToString()); }
-Singleton<EventHub>.Instance.RaiseContactsReceived(x);}
+Singleton<EventHub>.Instance.RaiseContactsReceived(contactResponse);}
     }
 }

@@ -9,9 +9,9 @@ namespace Conference.Models
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public ItemJsonHandler(string LoginID)
+        public ItemJsonHandler(string qnaId)
         {
-            Request = new ApprovalStatusFault(LoginID);
+            Request = new ApprovalStatusFault(qnaId);
         }
 
         protected override bool HandleResponseBody(string responseContent, out bool outFlg)

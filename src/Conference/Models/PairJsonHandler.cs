@@ -9,9 +9,9 @@ namespace Conference.Models
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public PairJsonHandler(string LoginID, string targetID)
+        public PairJsonHandler(string qnaId, string ownerId)
         {
-            Request = new ApprovalOwnerFault(LoginID, targetID);
+            Request = new ApprovalOwnerFault(qnaId, ownerId);
         }
 
         protected override bool HandleResponseBody(string responseContent, out bool outFlg)

@@ -8,9 +8,9 @@ namespace Conference.Models
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public PairPlainHandler(string LoginID, string CT_SID)
+        public PairPlainHandler(string qnaId, string assigneeId)
         {
-            Request = new ApprovalDelegateFault(LoginID, CT_SID);
+            Request = new ApprovalDelegateFault(qnaId, assigneeId);
         }
 
         protected override bool HandleResponseBody(string responseContent, out bool outFlg)

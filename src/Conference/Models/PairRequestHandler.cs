@@ -8,9 +8,9 @@ namespace Conference.Models
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public PairRequestHandler(string LoginID, string CT_SID)
+        public PairRequestHandler(string qnaId, string assigneeId)
         {
-            Request = new ApprovalAssignmentFault(LoginID, CT_SID);
+            Request = new ApprovalAssignmentFault(qnaId, assigneeId);
         }
 
         protected override bool HandleResponseBody(string responseContent, out bool outFlg)

@@ -8,9 +8,9 @@ namespace Conference.Models
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public PairStringHandler(string itemKey, string itemValue)
+        public PairStringHandler(string startDate, string endDate)
         {
-            Request = new ApprovalRangeFault(itemKey, itemValue);
+            Request = new ApprovalRangeFault(startDate, endDate);
         }
 
         protected override bool HandleResponseBody(string responseContent, out bool outFlg)

@@ -9,9 +9,9 @@ namespace Conference.Models
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public RecordJsonHandler(string LoginID)
+        public RecordJsonHandler(string qnaId)
         {
-            Request = new ApprovalLockedFault(LoginID);
+            Request = new ApprovalLockedFault(qnaId);
         }
 
         protected override bool HandleResponseBody(string responseContent, out bool outFlg)

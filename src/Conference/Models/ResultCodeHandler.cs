@@ -11,10 +11,10 @@ namespace Conference.Models
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        /// <param name="strID">ＩＤ</param>
-        public ResultCodeHandler(string strID)
+        /// <param name="id">ＩＤ</param>
+        public ResultCodeHandler(string id)
         {
-            Request = new EmptyArgumentFault(strID);
+            Request = new EmptyArgumentFault(id);
         }
 
         protected override bool HandleResponseBody(string responseContent, out bool outFlg)
@@ -35,11 +35,11 @@ namespace Conference.Models
 
         private void SetErrorMsg(string responseContent)
         {
-            StatusResponse DataObject = new StatusResponse();
-            try { DataObject = JsonConvert.DeserializeObject<StatusResponse>(responseContent) ?? DataObject; }
+            StatusResponse statusResponse = new StatusResponse();
+            try { statusResponse = JsonConvert.DeserializeObject<StatusResponse>(responseContent) ?? statusResponse; }
             catch (JsonException ex) { AppLog.Error(ex.ToString()); }
 
-            Singleton<EventHub>.Instance.SetErrorCode(DataObject.resultCode.ToUpper());
+            Singleton<EventHub>.Instance.SetErrorCode(statusResponse.resultCode.ToUpper());
         }
         protected override bool ProcessResponse(RequestBody obj)
         {

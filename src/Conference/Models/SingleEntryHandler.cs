@@ -9,9 +9,9 @@ namespace Conference.Models
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public SingleEntryHandler(string LoginID)
+        public SingleEntryHandler(string qnaId)
         {
-            Request = new ApprovalDeadlineFault(LoginID);
+            Request = new ApprovalDeadlineFault(qnaId);
         }
 
         protected override bool HandleResponseBody(string responseContent, out bool outFlg)

@@ -9,9 +9,9 @@ namespace Conference.Models
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public SingleJsonHandler(string LoginID)
+        public SingleJsonHandler(string qnaId)
         {
-            Request = new ApproverNotFoundFault(LoginID);
+            Request = new ApproverNotFoundFault(qnaId);
         }
 
         protected override bool HandleResponseBody(string responseContent, out bool outFlg)

@@ -6,9 +6,9 @@ namespace Conference.Models
 {
     internal class PrimaryReader : RestRequestBase<AnswerAlignmentBuilder, SurveySubmitResponse>
     {
-        public PrimaryReader(string id, List<string> primaryItems, List<string> secondaryItems)
+        public PrimaryReader(string surveyId, List<string> answerTypes, List<string> answerValues)
         {
-            Request = new AnswerAlignmentBuilder(id, primaryItems, secondaryItems);
+            Request = new AnswerAlignmentBuilder(surveyId, answerTypes, answerValues);
         }
 
         protected override bool HandleResponseBody(string body, out bool handled)
@@ -27,9 +27,9 @@ namespace Conference.Models
 
     internal class SecondaryReader : RestRequestBase<SelectedAnswerBuilder, SurveyTempSaveResponse>
     {
-        public SecondaryReader(string id, List<string> primaryItems, List<string> secondaryItems)
+        public SecondaryReader(string surveyId, List<string> answerKeys, List<string> answerValues)
         {
-            Request = new SelectedAnswerBuilder(id, primaryItems, secondaryItems);
+            Request = new SelectedAnswerBuilder(surveyId, answerKeys, answerValues);
         }
 
         protected override bool HandleResponseBody(string body, out bool handled)

@@ -9,9 +9,9 @@ namespace Conference.Models
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public TripleJsonHandler(string LoginID, string itemKey, string itemValue)
+        public TripleJsonHandler(string qnaId, string startDate, string endDate)
         {
-            Request = new ApprovalRoleFault(LoginID, itemKey, itemValue);
+            Request = new ApprovalRoleFault(qnaId, startDate, endDate);
         }
 
         protected override bool HandleResponseBody(string responseContent, out bool outFlg)
