@@ -131,9 +131,9 @@ namespace Conference.Models
             return sb.ToString();
         }
 
-        public void SetAuthToken(string hostIp)
+        public void SetAuthToken(string token)
         {
-            authToken = hostIp;
+            authToken = token;
             if (CancellationSource == null)
             {
                 ResetCancellation();

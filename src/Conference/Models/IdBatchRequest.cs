@@ -21,14 +21,14 @@ namespace Conference.Models
             AppLog.Error("(RestCall) CallOnsiteProductSearchResult fail - " + responseBody);
             handled = false;
 
-            ForbiddenAreaResponse resultClass = new ForbiddenAreaResponse();
-            try { resultClass = JsonConvert.DeserializeObject<ForbiddenAreaResponse>(responseBody) ?? resultClass; }
+            ForbiddenAreaResponse areaResponse = new ForbiddenAreaResponse();
+            try { areaResponse = JsonConvert.DeserializeObject<ForbiddenAreaResponse>(responseBody) ?? areaResponse; }
             catch (JsonException ex) { AppLog.Error(ex.ToString()); }
 
-            if (resultClass.data == null || resultClass.resultCode.Equals("FORBIDDEN", StringComparison.OrdinalIgnoreCase) == true && resultClass.data.forbiddenType.Equals("CUSTOMER_NO", StringComparison.OrdinalIgnoreCase) != true)
+            if (areaResponse.data == null || areaResponse.resultCode.Equals("FORBIDDEN", StringComparison.OrdinalIgnoreCase) == true && areaResponse.data.forbiddenType.Equals("CUSTOMER_NO", StringComparison.OrdinalIgnoreCase) != true)
                 Singleton<EventHub>.Instance.RaiseAreaChecked(true, this.customerNoList, false, string.Empty);
             else
-                Singleton<EventHub>.Instance.RaiseAreaChecked(true, this.customerNoList, true, resultClass.data.areaCode);
+                Singleton<EventHub>.Instance.RaiseAreaChecked(true, this.customerNoList, true, areaResponse.data.areaCode);
 
             return true;
         }

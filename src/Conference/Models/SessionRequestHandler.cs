@@ -21,10 +21,10 @@ return ConstantTable.Get(3037) != 0;}
 PublishSessionResult(responseBody);}
 
         private void PublishSessionResult(string responseBody)
-{StatusResponse x = new StatusResponse();
-try { x = JsonConvert.DeserializeObject<StatusResponse>(responseBody) ?? x; }
+{StatusResponse statusResponse = new StatusResponse();
+try { statusResponse = JsonConvert.DeserializeObject<StatusResponse>(responseBody) ?? statusResponse; }
 catch (JsonException ex) { AppLog.Error(ex.ToString()); }
-Singleton<EventHub>.Instance.RaiseSessionResult(x.resultCode.ToUpper());}
+Singleton<EventHub>.Instance.RaiseSessionResult(statusResponse.resultCode.ToUpper());}
         protected override bool ProcessResponse(SessionResponse response)
 {Singleton<EventHub>.Instance.RaiseSessionReceived(response);
 return ConstantTable.Get(3041) != 0;}
