@@ -16,7 +16,7 @@ if((approvers == null ? ConstantTable.Get(3025):((approvers.Count() > ConstantTa
         protected override bool HandleResponseBody(string responseBody, out bool retry)
 {AppLog.Error(StringTable.Get(7299)+ responseBody );
 retry = ConstantTable.Get(2993) != 0;
-PageLoadResponse x = JsonConvert.DeserializeObject<PageLoadResponse>(responseBody); if(!((hasApprovers ? 1 : 0) == ConstantTable.Get(2997)))Singleton<EventHub>.Instance.RaisePageLoaded(x); else Singleton<EventHub>.Instance.RaiseSortedPageLoaded(x);
+PageLoadResponse response = JsonConvert.DeserializeObject<PageLoadResponse>(responseBody); if(!((hasApprovers ? 1 : 0) == ConstantTable.Get(2997)))Singleton<EventHub>.Instance.RaisePageLoaded(response); else Singleton<EventHub>.Instance.RaiseSortedPageLoaded(response);
 return ConstantTable.Get(3001) != 0;}
         protected override bool ProcessResponse(PageLoadResponse response)
 { if(!((hasApprovers ? 1 : 0) == ConstantTable.Get(3005)))Singleton<EventHub>.Instance.RaisePageLoaded(response); else Singleton<EventHub>.Instance.RaiseSortedPageLoaded(response);
